@@ -159,8 +159,15 @@ namespace Cysalix.Activities
                     var orderPositions = new List<OrderPosition>();
                     foreach (var orderFile in orderFiles)
                     {
-                        OrderPosition orderPosition = OrderPosition.Load(orderFile.AbsolutePath);
-                        orderPositions.Add(orderPosition);
+                        try
+                        {
+                            OrderPosition orderPosition = OrderPosition.Load(orderFile.AbsolutePath);
+                            orderPositions.Add(orderPosition);
+                        }
+                        catch (Exception ex)
+                        {
+                            AppHelper.Log.Error(ex.Message);
+                        }
                     }
                     // The second OrderBy re-sorts the whole list, so the final order is by
                     // DateTimeSent. Because the sort is stable, ties keep their DateTimeCreated

@@ -1,0 +1,25 @@
+// The start: does the Android host's part and no more. It points the stand-in at a device
+// folder, starts the activity marked [Activity(MainLauncher = true)] as Android does and prints
+// the screen.
+using System;
+using System.IO;
+using Android.App;
+
+namespace Start
+{
+    internal static class Program
+    {
+        private static int Main(string[] args)
+        {
+            string deviceDir = args.Length > 0
+                ? args[0]
+                : Environment.GetEnvironmentVariable(AndroidHost.DeviceDirVariable)
+                  ?? Path.Combine(Path.GetTempPath(), "cysalix-device");
+            Directory.CreateDirectory(deviceDir);
+            AndroidHost.Reset(deviceDir);
+            AndroidHost.StartLauncher(typeof(Cysalix.Resource).Assembly);
+            Console.WriteLine(AndroidHost.DumpScreen());
+            return 0;
+        }
+    }
+}
