@@ -18,6 +18,12 @@ namespace Cysalix {
 		
 		public class Array {
 			
+			// aapt resource value: 0x7f050004
+			public const int prefs_cut_piece_gps_update_period_options = 2131034116;
+			
+			// aapt resource value: 0x7f050005
+			public const int prefs_cut_piece_gps_update_period_values = 2131034117;
+			
 			// aapt resource value: 0x7f050002
 			public const int prefs_gps_accuracy_tolerance_options = 2131034114;
 			
@@ -201,6 +207,12 @@ namespace Cysalix {
 			// aapt resource value: 0x7f070003
 			public const int red = 2131165187;
 			
+			// aapt resource value: 0x7f070015
+			public const int SelectedWorkingArea = 2131165205;
+			
+			// aapt resource value: 0x7f070016
+			public const int text_foreground_active = 2131165206;
+			
 			// aapt resource value: 0x7f070005
 			public const int vpi__background_holo_dark = 2131165189;
 			
@@ -287,6 +299,9 @@ namespace Cysalix {
 			// aapt resource value: 0x7f020000
 			public const int _Icons = 2130837504;
 			
+			// aapt resource value: 0x7f020039
+			public const int app_icon = 2130837561;
+			
 			// aapt resource value: 0x7f020001
 			public const int Apply = 2130837505;
 			
@@ -311,8 +326,14 @@ namespace Cysalix {
 			// aapt resource value: 0x7f020008
 			public const int cart = 2130837512;
 			
+			// aapt resource value: 0x7f02003a
+			public const int CheckMark = 2130837562;
+			
 			// aapt resource value: 0x7f020009
 			public const int compass = 2130837513;
+			
+			// aapt resource value: 0x7f02003b
+			public const int Copyright = 2130837563;
 			
 			// aapt resource value: 0x7f02000a
 			public const int custom_tab_indicator = 2130837514;
@@ -344,11 +365,29 @@ namespace Cysalix {
 			// aapt resource value: 0x7f020013
 			public const int Delete = 2130837523;
 			
+			// aapt resource value: 0x7f02003c
+			public const int dialog_close = 2130837564;
+			
+			// aapt resource value: 0x7f02003d
+			public const int dialog_okay = 2130837565;
+			
+			// aapt resource value: 0x7f02003e
+			public const int dialog_warning = 2130837566;
+			
+			// aapt resource value: 0x7f02003f
+			public const int edit = 2130837567;
+			
 			// aapt resource value: 0x7f020014
 			public const int email = 2130837524;
 			
+			// aapt resource value: 0x7f020040
+			public const int EnumerationOutline = 2130837568;
+			
 			// aapt resource value: 0x7f020015
 			public const int Erase = 2130837525;
+			
+			// aapt resource value: 0x7f020041
+			public const int error = 2130837569;
 			
 			// aapt resource value: 0x7f020016
 			public const int flag_finish = 2130837526;
@@ -365,11 +404,41 @@ namespace Cysalix {
 			// aapt resource value: 0x7f02001a
 			public const int help_2 = 2130837530;
 			
+			// aapt resource value: 0x7f020042
+			public const int ic_action_cancel = 2130837570;
+			
+			// aapt resource value: 0x7f020043
+			public const int ic_dialog_negative = 2130837571;
+			
+			// aapt resource value: 0x7f020044
+			public const int ic_dialog_positive = 2130837572;
+			
+			// aapt resource value: 0x7f020045
+			public const int ic_dialog_purpose = 2130837573;
+			
+			// aapt resource value: 0x7f020046
+			public const int ic_info = 2130837574;
+			
+			// aapt resource value: 0x7f020047
+			public const int icon = 2130837575;
+			
+			// aapt resource value: 0x7f020048
+			public const int icon_green_map6 = 2130837576;
+			
 			// aapt resource value: 0x7f02001b
 			public const int Import_ = 2130837531;
 			
+			// aapt resource value: 0x7f020049
+			public const int infoabout = 2130837577;
+			
 			// aapt resource value: 0x7f02001c
 			public const int Information = 2130837532;
+			
+			// aapt resource value: 0x7f02004a
+			public const int input_error_background = 2130837578;
+			
+			// aapt resource value: 0x7f02004b
+			public const int invalid_box_border = 2130837579;
 			
 			// aapt resource value: 0x7f02001d
 			public const int layer_gps = 2130837533;
@@ -377,20 +446,50 @@ namespace Cysalix {
 			// aapt resource value: 0x7f02001e
 			public const int Left = 2130837534;
 			
+			// aapt resource value: 0x7f02004c
+			public const int list_selector = 2130837580;
+			
 			// aapt resource value: 0x7f02001f
 			public const int Logo48 = 2130837535;
+			
+			// aapt resource value: 0x7f02004d
+			public const int main_retrieve = 2130837581;
 			
 			// aapt resource value: 0x7f020020
 			public const int Measure = 2130837536;
 			
+			// aapt resource value: 0x7f02004e
+			public const int NumberOutline = 2130837582;
+			
+			// aapt resource value: 0x7f02004f
+			public const int OK = 2130837583;
+			
+			// aapt resource value: 0x7f020050
+			public const int ok_small = 2130837584;
+			
 			// aapt resource value: 0x7f020021
 			public const int OpenLayers_trac = 2130837537;
+			
+			// aapt resource value: 0x7f020051
+			public const int OrderPositionEditBackgroundBlue = 2130837585;
+			
+			// aapt resource value: 0x7f020052
+			public const int OrderPositionEditBackgroundGreen = 2130837586;
+			
+			// aapt resource value: 0x7f020053
+			public const int OrderPositionEditBackgroundRed = 2130837587;
 			
 			// aapt resource value: 0x7f020022
 			public const int pencil = 2130837538;
 			
 			// aapt resource value: 0x7f020023
 			public const int phone = 2130837539;
+			
+			// aapt resource value: 0x7f020054
+			public const int phone_cell = 2130837588;
+			
+			// aapt resource value: 0x7f020055
+			public const int phone_fixed = 2130837589;
 			
 			// aapt resource value: 0x7f020024
 			public const int plus = 2130837540;
@@ -407,6 +506,9 @@ namespace Cysalix {
 			// aapt resource value: 0x7f020028
 			public const int set_security_question = 2130837544;
 			
+			// aapt resource value: 0x7f020056
+			public const int shopping_basket = 2130837590;
+			
 			// aapt resource value: 0x7f020029
 			public const int style_shape_frame_red = 2130837545;
 			
@@ -422,6 +524,9 @@ namespace Cysalix {
 			// aapt resource value: 0x7f02002d
 			public const int Symbol_Insert = 2130837549;
 			
+			// aapt resource value: 0x7f020057
+			public const int table = 2130837591;
+			
 			// aapt resource value: 0x7f02002e
 			public const int telephone = 2130837550;
 			
@@ -433,6 +538,9 @@ namespace Cysalix {
 			
 			// aapt resource value: 0x7f020031
 			public const int tree_2 = 2130837553;
+			
+			// aapt resource value: 0x7f020058
+			public const int user = 2130837592;
 			
 			// aapt resource value: 0x7f020032
 			public const int vpi__tab_indicator = 2130837554;
@@ -455,6 +563,9 @@ namespace Cysalix {
 			// aapt resource value: 0x7f020038
 			public const int vpi__tab_unselected_pressed_holo = 2130837560;
 			
+			// aapt resource value: 0x7f020059
+			public const int warning = 2130837593;
+			
 			static Drawable() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
@@ -474,11 +585,26 @@ namespace Cysalix {
 			// aapt resource value: 0x7f0b0019
 			public const int AccuracyTextView = 2131427353;
 			
+			// aapt resource value: 0x7f0b00bc
+			public const int accuracyTextView = 2131427516;
+			
 			// aapt resource value: 0x7f0b0077
 			public const int ActiproInfoTextView = 2131427447;
 			
+			// aapt resource value: 0x7f0b00bd
+			public const int activityCutPiecesAdd_lubersBuyersExpandableListView = 2131427517;
+			
+			// aapt resource value: 0x7f0b00be
+			public const int activityCutPiecesAdd_noEntries = 2131427518;
+			
+			// aapt resource value: 0x7f0b00bf
+			public const int activityCutPiecesModifyDelete_cutPiecesListView = 2131427519;
+			
 			// aapt resource value: 0x7f0b007e
 			public const int AddCutPiecesButton = 2131427454;
+			
+			// aapt resource value: 0x7f0b00c0
+			public const int addCutPiecesButton = 2131427520;
 			
 			// aapt resource value: 0x7f0b0085
 			public const int AddOrderPositionTableLayout = 2131427461;
@@ -525,8 +651,47 @@ namespace Cysalix {
 			// aapt resource value: 0x7f0b0095
 			public const int Back = 2131427477;
 			
+			// aapt resource value: 0x7f0b00c1
+			public const int backButton = 2131427521;
+			
 			// aapt resource value: 0x7f0b008d
 			public const int BearingTextView = 2131427469;
+			
+			// aapt resource value: 0x7f0b00c2
+			public const int button0 = 2131427522;
+			
+			// aapt resource value: 0x7f0b00c3
+			public const int button1 = 2131427523;
+			
+			// aapt resource value: 0x7f0b00c4
+			public const int button2 = 2131427524;
+			
+			// aapt resource value: 0x7f0b00c5
+			public const int button3 = 2131427525;
+			
+			// aapt resource value: 0x7f0b00c6
+			public const int button4 = 2131427526;
+			
+			// aapt resource value: 0x7f0b00c7
+			public const int button5 = 2131427527;
+			
+			// aapt resource value: 0x7f0b00c8
+			public const int button6 = 2131427528;
+			
+			// aapt resource value: 0x7f0b00c9
+			public const int button7 = 2131427529;
+			
+			// aapt resource value: 0x7f0b00ca
+			public const int button8 = 2131427530;
+			
+			// aapt resource value: 0x7f0b00cb
+			public const int button9 = 2131427531;
+			
+			// aapt resource value: 0x7f0b00cc
+			public const int button_Pilot_Satellites = 2131427532;
+			
+			// aapt resource value: 0x7f0b00cd
+			public const int buttonEvaluateDistancesViaGps = 2131427533;
 			
 			// aapt resource value: 0x7f0b0029
 			public const int BuyerAbbreviationEditText = 2131427369;
@@ -534,8 +699,14 @@ namespace Cysalix {
 			// aapt resource value: 0x7f0b0099
 			public const int BuyerDetailsImageButton = 2131427481;
 			
+			// aapt resource value: 0x7f0b00ce
+			public const int buyerDetailsImageButton = 2131427534;
+			
 			// aapt resource value: 0x7f0b0098
 			public const int BuyerInfoFrameLayout = 2131427480;
+			
+			// aapt resource value: 0x7f0b00cf
+			public const int buyerLinearLayout = 2131427535;
 			
 			// aapt resource value: 0x7f0b0028
 			public const int BuyerNameEditText = 2131427368;
@@ -549,8 +720,17 @@ namespace Cysalix {
 			// aapt resource value: 0x7f0b0034
 			public const int BuyersLinearLayout = 2131427380;
 			
+			// aapt resource value: 0x7f0b00d0
+			public const int compassview_pilot = 2131427536;
+			
 			// aapt resource value: 0x7f0b0030
 			public const int ComputeScmButton = 2131427376;
+			
+			// aapt resource value: 0x7f0b00d1
+			public const int computeScmButton = 2131427537;
+			
+			// aapt resource value: 0x7f0b00d2
+			public const int contactname = 2131427538;
 			
 			// aapt resource value: 0x7f0b006b
 			public const int ContactTextView = 2131427435;
@@ -558,8 +738,17 @@ namespace Cysalix {
 			// aapt resource value: 0x7f0b0011
 			public const int ContactsLinearLayout = 2131427345;
 			
+			// aapt resource value: 0x7f0b00d3
+			public const int context_cutPiecesModifyDelete_delete = 2131427539;
+			
+			// aapt resource value: 0x7f0b00d4
+			public const int context_cutPiecesModifyDelete_orderPositionDetails = 2131427540;
+			
 			// aapt resource value: 0x7f0b007d
 			public const int ControlLinearLayout = 2131427453;
+			
+			// aapt resource value: 0x7f0b00d5
+			public const int controlLinearLayout = 2131427541;
 			
 			// aapt resource value: 0x7f0b00b6
 			public const int CopyMenuItem = 2131427510;
@@ -567,14 +756,53 @@ namespace Cysalix {
 			// aapt resource value: 0x7f0b0072
 			public const int CopyrightTextView = 2131427442;
 			
+			// aapt resource value: 0x7f0b00d6
+			public const int currentuser_usertextview = 2131427542;
+			
 			// aapt resource value: 0x7f0b006e
 			public const int CurrentUserFrag = 2131427438;
+			
+			// aapt resource value: 0x7f0b00d7
+			public const int currentUserFragment = 2131427543;
 			
 			// aapt resource value: 0x7f0b00b3
 			public const int CustomerInfoMenuItem = 2131427507;
 			
+			// aapt resource value: 0x7f0b00d8
+			public const int cutpiece_addmodifydelete_sumtextview = 2131427544;
+			
+			// aapt resource value: 0x7f0b00d9
+			public const int cutpiece_currentuserfragment = 2131427545;
+			
 			// aapt resource value: 0x7f0b0009
 			public const int CutPieceAddModifyDeleteHeaderFrag = 2131427337;
+			
+			// aapt resource value: 0x7f0b00da
+			public const int CutPieceModifyDeleteItemView_BuyerValueTextView = 2131427546;
+			
+			// aapt resource value: 0x7f0b00db
+			public const int CutPieceModifyDeleteItemView_ClassificationValueTextView = 2131427547;
+			
+			// aapt resource value: 0x7f0b00dc
+			public const int CutPieceModifyDeleteItemView_DateValueTextView = 2131427548;
+			
+			// aapt resource value: 0x7f0b00dd
+			public const int CutPieceModifyDeleteItemView_GeoCoordinatesValidImageView = 2131427549;
+			
+			// aapt resource value: 0x7f0b00de
+			public const int CutPieceModifyDeleteItemView_NumberTableRow = 2131427550;
+			
+			// aapt resource value: 0x7f0b00df
+			public const int CutPieceModifyDeleteItemView_NumberValueTextView = 2131427551;
+			
+			// aapt resource value: 0x7f0b00e0
+			public const int CutPieceModifyDeleteItemView_OrderNumberValueTextView = 2131427552;
+			
+			// aapt resource value: 0x7f0b00e1
+			public const int CutPieceModifyDeleteItemView_SizeValueTextView = 2131427553;
+			
+			// aapt resource value: 0x7f0b00e2
+			public const int CutPieceModifyDeleteItemView_VolumeValueTextView = 2131427554;
 			
 			// aapt resource value: 0x7f0b000d
 			public const int CutPiecesListView = 2131427341;
@@ -588,11 +816,17 @@ namespace Cysalix {
 			// aapt resource value: 0x7f0b00a3
 			public const int DeleteLocationDataButton = 2131427491;
 			
+			// aapt resource value: 0x7f0b00e3
+			public const int deleteLocationDataButton = 2131427555;
+			
 			// aapt resource value: 0x7f0b00b4
 			public const int DeleteMenuItem = 2131427508;
 			
 			// aapt resource value: 0x7f0b0083
 			public const int DeviceGuidTextView = 2131427459;
+			
+			// aapt resource value: 0x7f0b00e4
+			public const int deviceGuidTextView = 2131427556;
 			
 			// aapt resource value: 0x7f0b00af
 			public const int DiameterButton = 2131427503;
@@ -606,6 +840,12 @@ namespace Cysalix {
 			// aapt resource value: 0x7f0b00b5
 			public const int EditMenuItem = 2131427509;
 			
+			// aapt resource value: 0x7f0b00e5
+			public const int editorderposition_button = 2131427557;
+			
+			// aapt resource value: 0x7f0b00e6
+			public const int emergencyDetailsFragmentContainer = 2131427558;
+			
 			// aapt resource value: 0x7f0b002d
 			public const int EnduranceGuidelineEditText = 2131427373;
 			
@@ -615,11 +855,23 @@ namespace Cysalix {
 			// aapt resource value: 0x7f0b0082
 			public const int ErrorTextView = 2131427458;
 			
+			// aapt resource value: 0x7f0b00e7
+			public const int errorTextView = 2131427559;
+			
 			// aapt resource value: 0x7f0b003c
 			public const int EvaluateDistancesViaGpsButton = 2131427388;
 			
 			// aapt resource value: 0x7f0b00a2
 			public const int EvaluateLocationViaGpsButton = 2131427490;
+			
+			// aapt resource value: 0x7f0b00e8
+			public const int evaluateLocationViaGpsButton = 2131427560;
+			
+			// aapt resource value: 0x7f0b00e9
+			public const int extensionTextView1 = 2131427561;
+			
+			// aapt resource value: 0x7f0b00ea
+			public const int extensionTextView2 = 2131427562;
 			
 			// aapt resource value: 0x7f0b0079
 			public const int FatCowInfoTextView = 2131427449;
@@ -629,6 +881,9 @@ namespace Cysalix {
 			
 			// aapt resource value: 0x7f0b00a7
 			public const int FixLengthsTextView = 2131427495;
+			
+			// aapt resource value: 0x7f0b00eb
+			public const int FixValueSelectionItemView_ValueTextView = 2131427563;
 			
 			// aapt resource value: 0x7f0b0056
 			public const int FixValueTextView = 2131427414;
@@ -642,8 +897,50 @@ namespace Cysalix {
 			// aapt resource value: 0x7f0b005a
 			public const int ForestDistrictTextView = 2131427418;
 			
+			// aapt resource value: 0x7f0b00ec
+			public const int forestDistrictTextView = 2131427564;
+			
+			// aapt resource value: 0x7f0b00ed
+			public const int fragment_CutPieceAddModifyDeleteHeader = 2131427565;
+			
+			// aapt resource value: 0x7f0b00ee
+			public const int fragment_workingArea = 2131427566;
+			
+			// aapt resource value: 0x7f0b00ef
+			public const int frmWizardFooter = 2131427567;
+			
+			// aapt resource value: 0x7f0b00f0
+			public const int frmWizardHeader = 2131427568;
+			
+			// aapt resource value: 0x7f0b00f1
+			public const int frmWizardStep = 2131427569;
+			
+			// aapt resource value: 0x7f0b00f2
+			public const int frmWizardStep2 = 2131427570;
+			
+			// aapt resource value: 0x7f0b00f3
+			public const int frmWizardStep3 = 2131427571;
+			
 			// aapt resource value: 0x7f0b0049
 			public const int GoodGradesTextView = 2131427401;
+			
+			// aapt resource value: 0x7f0b00f4
+			public const int GoodsGradeFragmentGoodsGradesRadioGroup = 2131427572;
+			
+			// aapt resource value: 0x7f0b00f5
+			public const int GoodsGradeFragmentIsFetchedCheckBox = 2131427573;
+			
+			// aapt resource value: 0x7f0b00f6
+			public const int GoodsGradeFragmentIsUncutPartCheckBox = 2131427574;
+			
+			// aapt resource value: 0x7f0b00f7
+			public const int GoodsGradeFragmentLumberBuyerTextView = 2131427575;
+			
+			// aapt resource value: 0x7f0b00f8
+			public const int GoodsGradeFragmentNumberEditText = 2131427576;
+			
+			// aapt resource value: 0x7f0b00f9
+			public const int goodsGradeLinearLayout = 2131427577;
 			
 			// aapt resource value: 0x7f0b0054
 			public const int GoodsGradeSizeGradeTextView = 2131427412;
@@ -675,8 +972,32 @@ namespace Cysalix {
 			// aapt resource value: 0x7f0b008e
 			public const int HeightTextView = 2131427470;
 			
+			// aapt resource value: 0x7f0b00fa
+			public const int imageTextView1 = 2131427578;
+			
+			// aapt resource value: 0x7f0b00fb
+			public const int imageTextView2 = 2131427579;
+			
+			// aapt resource value: 0x7f0b00fc
+			public const int imageTextView3 = 2131427580;
+			
+			// aapt resource value: 0x7f0b00fd
+			public const int imageTextView4 = 2131427581;
+			
+			// aapt resource value: 0x7f0b00fe
+			public const int imageTextView5 = 2131427582;
+			
+			// aapt resource value: 0x7f0b00ff
+			public const int imageTextView6 = 2131427583;
+			
+			// aapt resource value: 0x7f0b0100
+			public const int imgLumber = 2131427584;
+			
 			// aapt resource value: 0x7f0b00b2
 			public const int IncludeDataCheckBox = 2131427506;
+			
+			// aapt resource value: 0x7f0b0101
+			public const int indicator_Main = 2131427585;
 			
 			// aapt resource value: 0x7f0b00bb
 			public const int InfoMenuItem = 2131427515;
@@ -708,20 +1029,41 @@ namespace Cysalix {
 			// aapt resource value: 0x7f0b0037
 			public const int LengthFromButton = 2131427383;
 			
+			// aapt resource value: 0x7f0b0102
+			public const int lengthFromButton = 2131427586;
+			
 			// aapt resource value: 0x7f0b0039
 			public const int LengthToButton = 2131427385;
+			
+			// aapt resource value: 0x7f0b0103
+			public const int lengthToButton = 2131427587;
 			
 			// aapt resource value: 0x7f0b0038
 			public const int LengthToErrorFrameLayout = 2131427384;
 			
+			// aapt resource value: 0x7f0b0104
+			public const int lengthToErrorFrameLayout = 2131427588;
+			
 			// aapt resource value: 0x7f0b00ba
 			public const int LicenseMenuItem = 2131427514;
+			
+			// aapt resource value: 0x7f0b0105
+			public const int licenseTextView = 2131427589;
+			
+			// aapt resource value: 0x7f0b0106
+			public const int ListViewFixSelectionListView = 2131427590;
+			
+			// aapt resource value: 0x7f0b0107
+			public const int listViewRescuePoints = 2131427591;
 			
 			// aapt resource value: 0x7f0b004f
 			public const int LocationImageView = 2131427407;
 			
 			// aapt resource value: 0x7f0b008b
 			public const int LocationTextView = 2131427467;
+			
+			// aapt resource value: 0x7f0b0108
+			public const int locationTextView = 2131427592;
 			
 			// aapt resource value: 0x7f0b00b1
 			public const int LoopCheckBox = 2131427505;
@@ -737,6 +1079,9 @@ namespace Cysalix {
 			
 			// aapt resource value: 0x7f0b0051
 			public const int LumberBuyerTextView = 2131427409;
+			
+			// aapt resource value: 0x7f0b0109
+			public const int lumberLinearLayout = 2131427593;
 			
 			// aapt resource value: 0x7f0b0026
 			public const int LumberNameEditText = 2131427366;
@@ -756,6 +1101,12 @@ namespace Cysalix {
 			// aapt resource value: 0x7f0b0084
 			public const int Main_Manage = 2131427460;
 			
+			// aapt resource value: 0x7f0b010a
+			public const int main_manage_orderpositionslistview = 2131427594;
+			
+			// aapt resource value: 0x7f0b010b
+			public const int main_manage_showretrieveoptionsbutton = 2131427595;
+			
 			// aapt resource value: 0x7f0b00b9
 			public const int ManualMenuItem = 2131427513;
 			
@@ -771,11 +1122,74 @@ namespace Cysalix {
 			// aapt resource value: 0x7f0b0043
 			public const int MeasuresFragment = 2131427395;
 			
+			// aapt resource value: 0x7f0b010c
+			public const int MeasuresFragmentAmountButton = 2131427596;
+			
+			// aapt resource value: 0x7f0b010d
+			public const int MeasuresFragmentDiameterButton = 2131427597;
+			
+			// aapt resource value: 0x7f0b010e
+			public const int MeasuresFragmentDiameterErrorFrameLayout = 2131427598;
+			
+			// aapt resource value: 0x7f0b010f
+			public const int MeasuresFragmentFixLengthLabelTextView = 2131427599;
+			
+			// aapt resource value: 0x7f0b0110
+			public const int MeasuresFragmentFixLengthTextView = 2131427600;
+			
+			// aapt resource value: 0x7f0b0111
+			public const int MeasuresFragmentIncludedDataCheckBox = 2131427601;
+			
+			// aapt resource value: 0x7f0b0112
+			public const int MeasuresFragmentLengthButton = 2131427602;
+			
+			// aapt resource value: 0x7f0b0113
+			public const int MeasuresFragmentLengthErrorFrameLayout = 2131427603;
+			
+			// aapt resource value: 0x7f0b0114
+			public const int MeasuresFragmentLoopCheckBox = 2131427604;
+			
+			// aapt resource value: 0x7f0b0115
+			public const int MeasuresFragmentLoopTableLayout = 2131427605;
+			
+			// aapt resource value: 0x7f0b0116
+			public const int MeasuresFragmentLumberBuyerGoodsGradeTextView = 2131427606;
+			
+			// aapt resource value: 0x7f0b0117
+			public const int MeasuresFragmentMinMaxTextView = 2131427607;
+			
+			// aapt resource value: 0x7f0b0118
+			public const int MeasuresFragmentNoteEditText = 2131427608;
+			
+			// aapt resource value: 0x7f0b0119
+			public const int MeasuresFragmentSelectFixValueButton = 2131427609;
+			
+			// aapt resource value: 0x7f0b011a
+			public const int MeasuresFragmentSizeGradeTextView = 2131427610;
+			
+			// aapt resource value: 0x7f0b011b
+			public const int MeasuresFragmentToleranceTextView = 2131427611;
+			
+			// aapt resource value: 0x7f0b011c
+			public const int MeasuresFragmentTreetopTextView = 2131427612;
+			
+			// aapt resource value: 0x7f0b011d
+			public const int menu_context_duplicate = 2131427613;
+			
+			// aapt resource value: 0x7f0b011e
+			public const int menu_context_edit = 2131427614;
+			
+			// aapt resource value: 0x7f0b011f
+			public const int menu_context_remove = 2131427615;
+			
 			// aapt resource value: 0x7f0b00a9
 			public const int MinMaxTextView = 2131427497;
 			
 			// aapt resource value: 0x7f0b007f
 			public const int ModifyDeleteCutPieceButton = 2131427455;
+			
+			// aapt resource value: 0x7f0b0120
+			public const int modifyDeleteCutPieceButton = 2131427616;
 			
 			// aapt resource value: 0x7f0b001a
 			public const int MultiIndicatorCompassView = 2131427354;
@@ -783,11 +1197,17 @@ namespace Cysalix {
 			// aapt resource value: 0x7f0b0096
 			public const int Next = 2131427478;
 			
+			// aapt resource value: 0x7f0b0121
+			public const int nextButton = 2131427617;
+			
 			// aapt resource value: 0x7f0b000b
 			public const int NoEntriesTextView = 2131427339;
 			
 			// aapt resource value: 0x7f0b0031
 			public const int NotAvailableTextView = 2131427377;
+			
+			// aapt resource value: 0x7f0b0122
+			public const int notAvailableTextView = 2131427618;
 			
 			// aapt resource value: 0x7f0b002f
 			public const int NoteEditText = 2131427375;
@@ -797,6 +1217,15 @@ namespace Cysalix {
 			
 			// aapt resource value: 0x7f0b0092
 			public const int NoteTextView = 2131427474;
+			
+			// aapt resource value: 0x7f0b0123
+			public const int numberDecoratorLinearLayoutOneValue = 2131427619;
+			
+			// aapt resource value: 0x7f0b0124
+			public const int numberDecoratorLinearLayoutTenthValue = 2131427620;
+			
+			// aapt resource value: 0x7f0b0125
+			public const int numberDecoratorLinearLayoutTenValue = 2131427621;
 			
 			// aapt resource value: 0x7f0b00a0
 			public const int NumberEditText = 2131427488;
@@ -816,8 +1245,71 @@ namespace Cysalix {
 			// aapt resource value: 0x7f0b0074
 			public const int OpenPopInfoTextView = 2131427444;
 			
+			// aapt resource value: 0x7f0b0126
+			public const int optionsmenuitem_Main_Abbreviations = 2131427622;
+			
+			// aapt resource value: 0x7f0b0127
+			public const int optionsmenuitem_Main_Configuration = 2131427623;
+			
+			// aapt resource value: 0x7f0b0128
+			public const int optionsmenuitem_Main_Information = 2131427624;
+			
+			// aapt resource value: 0x7f0b0129
+			public const int optionsmenuitem_Main_License = 2131427625;
+			
+			// aapt resource value: 0x7f0b012a
+			public const int optionsmenuitem_Main_Manual = 2131427626;
+			
+			// aapt resource value: 0x7f0b012b
+			public const int ordererLinearLayout = 2131427627;
+			
+			// aapt resource value: 0x7f0b012c
+			public const int OrderItemBuyer = 2131427628;
+			
+			// aapt resource value: 0x7f0b012d
+			public const int OrderItemDateTime = 2131427629;
+			
+			// aapt resource value: 0x7f0b012e
+			public const int OrderItemLumber = 2131427630;
+			
+			// aapt resource value: 0x7f0b012f
+			public const int OrderItemOrderer = 2131427631;
+			
+			// aapt resource value: 0x7f0b0130
+			public const int OrderItemOrderNumber = 2131427632;
+			
+			// aapt resource value: 0x7f0b0131
+			public const int OrderItemOrderNumberTableRow = 2131427633;
+			
+			// aapt resource value: 0x7f0b0132
+			public const int OrderItemQuantity = 2131427634;
+			
+			// aapt resource value: 0x7f0b0133
+			public const int OrderItemRescuePointDistrict = 2131427635;
+			
+			// aapt resource value: 0x7f0b0134
+			public const int OrderItemRescuePointGpsIcon = 2131427636;
+			
+			// aapt resource value: 0x7f0b0135
+			public const int OrderItemRescuePointNumber = 2131427637;
+			
+			// aapt resource value: 0x7f0b0136
+			public const int OrderItemTableGoodsGrades = 2131427638;
+			
+			// aapt resource value: 0x7f0b0137
+			public const int OrderItemTableSizeGrade = 2131427639;
+			
+			// aapt resource value: 0x7f0b0138
+			public const int OrderItemWorkingAreaForestDistrict = 2131427640;
+			
+			// aapt resource value: 0x7f0b0139
+			public const int OrderItemWorkingAreaSection = 2131427641;
+			
 			// aapt resource value: 0x7f0b002a
 			public const int OrderNumberEditText = 2131427370;
+			
+			// aapt resource value: 0x7f0b013a
+			public const int orderNumbersLinearLayout = 2131427642;
 			
 			// aapt resource value: 0x7f0b0046
 			public const int OrderNumberTableRow = 2131427398;
@@ -827,6 +1319,30 @@ namespace Cysalix {
 			
 			// aapt resource value: 0x7f0b0032
 			public const int OrderNumbersLinearLayout = 2131427378;
+			
+			// aapt resource value: 0x7f0b013b
+			public const int OrderpositiondetailsLayoutDialogDistrictTextView = 2131427643;
+			
+			// aapt resource value: 0x7f0b013c
+			public const int OrderpositiondetailsLayoutDialogEnduranceGuidelineTextView = 2131427644;
+			
+			// aapt resource value: 0x7f0b013d
+			public const int OrderpositiondetailsLayoutDialogGoodsGradeTextView = 2131427645;
+			
+			// aapt resource value: 0x7f0b013e
+			public const int OrderpositiondetailsLayoutDialogLumberTypeTextView = 2131427646;
+			
+			// aapt resource value: 0x7f0b013f
+			public const int OrderpositiondetailsLayoutDialogNoteTableRow = 2131427647;
+			
+			// aapt resource value: 0x7f0b0140
+			public const int OrderpositiondetailsLayoutDialogNoteTextView = 2131427648;
+			
+			// aapt resource value: 0x7f0b0141
+			public const int OrderpositiondetailsLayoutDialogSizeGradeTextView = 2131427649;
+			
+			// aapt resource value: 0x7f0b0142
+			public const int OrderpositiondetailsLayoutDialogWorkingAreaTextView = 2131427650;
 			
 			// aapt resource value: 0x7f0b0087
 			public const int OrderPositionsListView = 2131427463;
@@ -843,6 +1359,9 @@ namespace Cysalix {
 			// aapt resource value: 0x7f0b0033
 			public const int OrderersLinearLayout = 2131427379;
 			
+			// aapt resource value: 0x7f0b0143
+			public const int pager_Main = 2131427651;
+			
 			// aapt resource value: 0x7f0b00b7
 			public const int PreferencesMenuItem = 2131427511;
 			
@@ -855,8 +1374,23 @@ namespace Cysalix {
 			// aapt resource value: 0x7f0b009b
 			public const int PurposeImageButton = 2131427483;
 			
+			// aapt resource value: 0x7f0b0144
+			public const int purposeImageButton = 2131427652;
+			
+			// aapt resource value: 0x7f0b0145
+			public const int purposeLabel = 2131427653;
+			
 			// aapt resource value: 0x7f0b0097
 			public const int Ready = 2131427479;
+			
+			// aapt resource value: 0x7f0b0146
+			public const int readyButton = 2131427654;
+			
+			// aapt resource value: 0x7f0b0147
+			public const int RescuePointCoarseDistance = 2131427655;
+			
+			// aapt resource value: 0x7f0b0148
+			public const int rescuePointCountyLabel = 2131427656;
 			
 			// aapt resource value: 0x7f0b0057
 			public const int RescuePointCountyTextView = 2131427415;
@@ -867,14 +1401,26 @@ namespace Cysalix {
 			// aapt resource value: 0x7f0b009c
 			public const int RescuePointFrameLayout = 2131427484;
 			
+			// aapt resource value: 0x7f0b0149
+			public const int RescuePointGpsIcon = 2131427657;
+			
+			// aapt resource value: 0x7f0b014a
+			public const int RescuePointID = 2131427658;
+			
 			// aapt resource value: 0x7f0b000e
 			public const int RescuePointIdAndDescriptionTextView = 2131427342;
+			
+			// aapt resource value: 0x7f0b014b
+			public const int rescuePointIdAndDescriptionTextView = 2131427659;
 			
 			// aapt resource value: 0x7f0b0022
 			public const int RescuePointIdEditText = 2131427362;
 			
 			// aapt resource value: 0x7f0b009d
 			public const int RescuePointImageButton = 2131427485;
+			
+			// aapt resource value: 0x7f0b014c
+			public const int rescuePointImageButton = 2131427660;
 			
 			// aapt resource value: 0x7f0b005e
 			public const int RescuePointImageView = 2131427422;
@@ -888,6 +1434,9 @@ namespace Cysalix {
 			// aapt resource value: 0x7f0b0024
 			public const int RescuePointLongitudeEditText = 2131427364;
 			
+			// aapt resource value: 0x7f0b014d
+			public const int rescuePointNumberLabel = 2131427661;
+			
 			// aapt resource value: 0x7f0b0058
 			public const int RescuePointNumberTextView = 2131427416;
 			
@@ -897,17 +1446,32 @@ namespace Cysalix {
 			// aapt resource value: 0x7f0b003e
 			public const int RescuePointsListView = 2131427390;
 			
+			// aapt resource value: 0x7f0b014e
+			public const int retrieveorderpositions_button = 2131427662;
+			
 			// aapt resource value: 0x7f0b0093
 			public const int SafetyInstructions = 2131427475;
 			
 			// aapt resource value: 0x7f0b007c
 			public const int SafetyInstructionsButton = 2131427452;
 			
+			// aapt resource value: 0x7f0b014f
+			public const int safetyInstructionsButton = 2131427663;
+			
+			// aapt resource value: 0x7f0b0150
+			public const int SafetyInstructionsTextView = 2131427664;
+			
 			// aapt resource value: 0x7f0b001d
 			public const int SaveButton = 2131427357;
 			
+			// aapt resource value: 0x7f0b0151
+			public const int scanqr_button = 2131427665;
+			
 			// aapt resource value: 0x7f0b0080
 			public const int ScmCalculatorButton = 2131427456;
+			
+			// aapt resource value: 0x7f0b0152
+			public const int scmCalculatorButton = 2131427666;
 			
 			// aapt resource value: 0x7f0b0045
 			public const int ScmTextView = 2131427397;
@@ -915,11 +1479,17 @@ namespace Cysalix {
 			// aapt resource value: 0x7f0b005b
 			public const int SectionTextView = 2131427419;
 			
+			// aapt resource value: 0x7f0b0153
+			public const int sectionTextView = 2131427667;
+			
 			// aapt resource value: 0x7f0b00a6
 			public const int SelectFixValueButton = 2131427494;
 			
 			// aapt resource value: 0x7f0b000f
 			public const int ShowMapImageButton = 2131427343;
+			
+			// aapt resource value: 0x7f0b0154
+			public const int showMapImageButton = 2131427668;
 			
 			// aapt resource value: 0x7f0b0016
 			public const int ShowNavigationDetailsButton = 2131427350;
@@ -930,14 +1500,23 @@ namespace Cysalix {
 			// aapt resource value: 0x7f0b0010
 			public const int ShowPilotImageButton = 2131427344;
 			
+			// aapt resource value: 0x7f0b0155
+			public const int showPilotImageButton = 2131427669;
+			
 			// aapt resource value: 0x7f0b0081
 			public const int ShowRescuePointsButton = 2131427457;
+			
+			// aapt resource value: 0x7f0b0156
+			public const int showRescuePointsButton = 2131427670;
 			
 			// aapt resource value: 0x7f0b003b
 			public const int ShowRescuePointsTextView = 2131427387;
 			
 			// aapt resource value: 0x7f0b0086
 			public const int ShowRetrieveOptionsButton = 2131427462;
+			
+			// aapt resource value: 0x7f0b0157
+			public const int sizeGradeLinearLayout = 2131427671;
 			
 			// aapt resource value: 0x7f0b004a
 			public const int SizeGradeTextView = 2131427402;
@@ -951,11 +1530,50 @@ namespace Cysalix {
 			// aapt resource value: 0x7f0b004e
 			public const int StateTextView = 2131427406;
 			
+			// aapt resource value: 0x7f0b0158
+			public const int tblRowLumberOrderNumber = 2131427672;
+			
 			// aapt resource value: 0x7f0b0006
 			public const int TenValue = 2131427334;
 			
 			// aapt resource value: 0x7f0b0008
 			public const int TenthValue = 2131427336;
+			
+			// aapt resource value: 0x7f0b0159
+			public const int textview_pilot_accuracy = 2131427673;
+			
+			// aapt resource value: 0x7f0b015a
+			public const int textview_pilot_coordinates = 2131427674;
+			
+			// aapt resource value: 0x7f0b015b
+			public const int textview_pilot_distance = 2131427675;
+			
+			// aapt resource value: 0x7f0b015c
+			public const int textview_pilot_lastfix = 2131427676;
+			
+			// aapt resource value: 0x7f0b015d
+			public const int textview_pilot_rp = 2131427677;
+			
+			// aapt resource value: 0x7f0b015e
+			public const int TextViewAbout_LinkTextView = 2131427678;
+			
+			// aapt resource value: 0x7f0b015f
+			public const int textViewLastUpdateTime = 2131427679;
+			
+			// aapt resource value: 0x7f0b0160
+			public const int TextViewLicense_LicenseTextView = 2131427680;
+			
+			// aapt resource value: 0x7f0b0161
+			public const int TextViewNavigationDetails_BearingTextView = 2131427681;
+			
+			// aapt resource value: 0x7f0b0162
+			public const int TextViewNavigationDetails_DeclinationTextView = 2131427682;
+			
+			// aapt resource value: 0x7f0b0163
+			public const int TextViewNavigationDetails_HeightTextView = 2131427683;
+			
+			// aapt resource value: 0x7f0b0164
+			public const int TextViewNavigationDetails_LocationTextView = 2131427684;
 			
 			// aapt resource value: 0x7f0b002c
 			public const int ToleranceEditText = 2131427372;
@@ -972,6 +1590,24 @@ namespace Cysalix {
 			// aapt resource value: 0x7f0b00a8
 			public const int TreetopTextView = 2131427496;
 			
+			// aapt resource value: 0x7f0b0165
+			public const int tvLumberBuyer = 2131427685;
+			
+			// aapt resource value: 0x7f0b0166
+			public const int tvLumberGoodGrade = 2131427686;
+			
+			// aapt resource value: 0x7f0b0167
+			public const int tvLumberLumber = 2131427687;
+			
+			// aapt resource value: 0x7f0b0168
+			public const int tvLumberOrderNumber = 2131427688;
+			
+			// aapt resource value: 0x7f0b0169
+			public const int tvLumberQuantity = 2131427689;
+			
+			// aapt resource value: 0x7f0b016a
+			public const int tvLumberSize = 2131427690;
+			
 			// aapt resource value: 0x7f0b006c
 			public const int UserImageView = 2131427436;
 			
@@ -980,6 +1616,9 @@ namespace Cysalix {
 			
 			// aapt resource value: 0x7f0b0071
 			public const int VersionCodeTextView = 2131427441;
+			
+			// aapt resource value: 0x7f0b016b
+			public const int versionTextView = 2131427691;
 			
 			// aapt resource value: 0x7f0b008a
 			public const int ViaEmailButton = 2131427466;
@@ -990,6 +1629,9 @@ namespace Cysalix {
 			// aapt resource value: 0x7f0b0075
 			public const int ViewPagerIndicatorInfoTextView = 2131427445;
 			
+			// aapt resource value: 0x7f0b016c
+			public const int webview_Map = 2131427692;
+			
 			// aapt resource value: 0x7f0b003f
 			public const int WoodCutWizard = 2131427391;
 			
@@ -998,6 +1640,18 @@ namespace Cysalix {
 			
 			// aapt resource value: 0x7f0b000a
 			public const int WorkingAreaFrag = 2131427338;
+			
+			// aapt resource value: 0x7f0b016d
+			public const int WorkingAreaFragment = 2131427693;
+			
+			// aapt resource value: 0x7f0b016e
+			public const int workingAreaFragment = 2131427694;
+			
+			// aapt resource value: 0x7f0b016f
+			public const int WorkingAreaListItemForestDistrict = 2131427695;
+			
+			// aapt resource value: 0x7f0b0170
+			public const int WorkingAreaListItemSection = 2131427696;
 			
 			// aapt resource value: 0x7f0b0021
 			public const int WorkingAreaSectionEditText = 2131427361;
@@ -1124,6 +1778,21 @@ namespace Cysalix {
 			// aapt resource value: 0x7f030011
 			public const int Adapter_WorkingAreaSelectionItem = 2130903057;
 			
+			// aapt resource value: 0x7f03002c
+			public const int currentuser = 2130903084;
+			
+			// aapt resource value: 0x7f03002d
+			public const int cutpiece_addmodifydelete_header = 2130903085;
+			
+			// aapt resource value: 0x7f03002e
+			public const int CutPieceModifyDeleteItemView = 2130903086;
+			
+			// aapt resource value: 0x7f03002f
+			public const int CutPiecesAdd = 2130903087;
+			
+			// aapt resource value: 0x7f030030
+			public const int CutPiecesModifyDelete = 2130903088;
+			
 			// aapt resource value: 0x7f030012
 			public const int Decorator_DigitsInput0123 = 2130903058;
 			
@@ -1144,6 +1813,117 @@ namespace Cysalix {
 			
 			// aapt resource value: 0x7f030018
 			public const int Decorator_NumberInput22 = 2130903064;
+			
+			// aapt resource value: 0x7f030031
+			public const int DetailedRescuePointInfo = 2130903089;
+			
+			// aapt resource value: 0x7f030032
+			public const int dialog_showpurpose = 2130903090;
+			
+			// aapt resource value: 0x7f030033
+			public const int DialogAbbreviations = 2130903091;
+			
+			// aapt resource value: 0x7f030034
+			public const int DialogFixValueSelection = 2130903092;
+			
+			// aapt resource value: 0x7f030035
+			public const int DialogLicense = 2130903093;
+			
+			// aapt resource value: 0x7f030036
+			public const int DialogNavigationDetails = 2130903094;
+			
+			// aapt resource value: 0x7f030037
+			public const int emergency_contact = 2130903095;
+			
+			// aapt resource value: 0x7f030038
+			public const int FilterHelperDigits0123456789DecoratorViewGroup = 2130903096;
+			
+			// aapt resource value: 0x7f030039
+			public const int FilterHelperDigits0123DecoratorViewGroup = 2130903097;
+			
+			// aapt resource value: 0x7f03003a
+			public const int FilterHelperDigits05DecoratorViewGroup = 2130903098;
+			
+			// aapt resource value: 0x7f03003b
+			public const int FilterHelperDigits123456789DecoratorViewGroup = 2130903099;
+			
+			// aapt resource value: 0x7f03003c
+			public const int FixValueSelectionItemView = 2130903100;
+			
+			// aapt resource value: 0x7f03003d
+			public const int fragment_cut_mainmenu = 2130903101;
+			
+			// aapt resource value: 0x7f03003e
+			public const int fragment_step_wood_cut_location = 2130903102;
+			
+			// aapt resource value: 0x7f03003f
+			public const int fragment_woodcutprocess_footer = 2130903103;
+			
+			// aapt resource value: 0x7f030040
+			public const int fragment_woodcutprocess_header = 2130903104;
+			
+			// aapt resource value: 0x7f030041
+			public const int fragment_workingarea = 2130903105;
+			
+			// aapt resource value: 0x7f030042
+			public const int FrgmWizardWoodCut = 2130903106;
+			
+			// aapt resource value: 0x7f030043
+			public const int HLmbrBuyer = 2130903107;
+			
+			// aapt resource value: 0x7f030044
+			public const int HLmbrWithCount = 2130903108;
+			
+			// aapt resource value: 0x7f030045
+			public const int infoabout = 2130903109;
+			
+			// aapt resource value: 0x7f030046
+			public const int layout_activity_main = 2130903110;
+			
+			// aapt resource value: 0x7f030047
+			public const int layout_fragment_map = 2130903111;
+			
+			// aapt resource value: 0x7f030048
+			public const int layout_fragment_pilot = 2130903112;
+			
+			// aapt resource value: 0x7f030049
+			public const int listview_selectionitem_workingareaselection = 2130903113;
+			
+			// aapt resource value: 0x7f03004a
+			public const int main_manage = 2130903114;
+			
+			// aapt resource value: 0x7f03004b
+			public const int main_manage_selectoption = 2130903115;
+			
+			// aapt resource value: 0x7f03004c
+			public const int number_decorator_0to39_9step0_1 = 2130903116;
+			
+			// aapt resource value: 0x7f03004d
+			public const int number_decorator_0to99step1 = 2130903117;
+			
+			// aapt resource value: 0x7f03004e
+			public const int number_decorator_1to9step1 = 2130903118;
+			
+			// aapt resource value: 0x7f03004f
+			public const int orderpositiondetails_layout_dialog = 2130903119;
+			
+			// aapt resource value: 0x7f030050
+			public const int OrderPositionEditLayout = 2130903120;
+			
+			// aapt resource value: 0x7f030051
+			public const int OrderPositionEditListItem = 2130903121;
+			
+			// aapt resource value: 0x7f030052
+			public const int RescuePointListItem = 2130903122;
+			
+			// aapt resource value: 0x7f030053
+			public const int safetyinstructions_layout_dialog = 2130903123;
+			
+			// aapt resource value: 0x7f030054
+			public const int ScmCalculator = 2130903124;
+			
+			// aapt resource value: 0x7f030055
+			public const int ShowRescuePoints = 2130903125;
 			
 			// aapt resource value: 0x7f030019
 			public const int View_Abbreviations = 2130903065;
@@ -1202,6 +1982,15 @@ namespace Cysalix {
 			// aapt resource value: 0x7f03002b
 			public const int vpi__tab = 2130903083;
 			
+			// aapt resource value: 0x7f030056
+			public const int wizard_fragment_goods_grade = 2130903126;
+			
+			// aapt resource value: 0x7f030057
+			public const int wizard_fragment_measures = 2130903127;
+			
+			// aapt resource value: 0x7f030058
+			public const int WorkingAreaSelectionListItem = 2130903128;
+			
 			static Layout() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
@@ -1212,6 +2001,12 @@ namespace Cysalix {
 		
 		public class Menu {
 			
+			// aapt resource value: 0x7f0d0004
+			public const int context_cutPiecesAdd = 2131558404;
+			
+			// aapt resource value: 0x7f0d0005
+			public const int context_cutPiecesModifyDelete = 2131558405;
+			
 			// aapt resource value: 0x7f0d0000
 			public const int context_menu_cut_piece = 2131558400;
 			
@@ -1220,6 +2015,12 @@ namespace Cysalix {
 			
 			// aapt resource value: 0x7f0d0002
 			public const int context_menu_order_position_manage = 2131558402;
+			
+			// aapt resource value: 0x7f0d0006
+			public const int main_manage_context = 2131558406;
+			
+			// aapt resource value: 0x7f0d0007
+			public const int menu_main = 2131558407;
 			
 			// aapt resource value: 0x7f0d0003
 			public const int options_menu_main = 2131558403;
@@ -1233,6 +2034,18 @@ namespace Cysalix {
 		}
 		
 		public class String {
+			
+			// aapt resource value: 0x7f09013f
+			public const int AbbreviationsDialog_Title = 2131296575;
+			
+			// aapt resource value: 0x7f090140
+			public const int action_cancel = 2131296576;
+			
+			// aapt resource value: 0x7f090141
+			public const int action_ok = 2131296577;
+			
+			// aapt resource value: 0x7f090142
+			public const int ActivatingGps = 2131296578;
 			
 			// aapt resource value: 0x7f090059
 			public const int ALL = 2131296345;
@@ -1261,8 +2074,17 @@ namespace Cysalix {
 			// aapt resource value: 0x7f09000b
 			public const int AhaSoftInfo = 2131296267;
 			
+			// aapt resource value: 0x7f090143
+			public const int all = 2131296579;
+			
+			// aapt resource value: 0x7f090144
+			public const int allinputswillbelost = 2131296580;
+			
 			// aapt resource value: 0x7f0900c9
 			public const int Amount = 2131296457;
+			
+			// aapt resource value: 0x7f090145
+			public const int amount_length_diameter = 2131296581;
 			
 			// aapt resource value: 0x7f090136
 			public const int Amount_Length_Diameter_Format = 2131296566;
@@ -1285,11 +2107,32 @@ namespace Cysalix {
 			// aapt resource value: 0x7f090000
 			public const int ApplicationName = 2131296256;
 			
+			// aapt resource value: 0x7f090146
+			public const int applicationname = 2131296582;
+			
+			// aapt resource value: 0x7f090147
+			public const int AppNeedsSensorOrientation = 2131296583;
+			
+			// aapt resource value: 0x7f0901df
+			public const int ApproxXMeters = 2131296735;
+			
+			// aapt resource value: 0x7f090148
+			public const int AreYouSure = 2131296584;
+			
+			// aapt resource value: 0x7f090149
+			public const int areyousure = 2131296585;
+			
 			// aapt resource value: 0x7f09005c
 			public const int Attention = 2131296348;
 			
+			// aapt resource value: 0x7f09014a
+			public const int back_button_hint = 2131296586;
+			
 			// aapt resource value: 0x7f090123
 			public const int Bearing = 2131296547;
+			
+			// aapt resource value: 0x7f09014b
+			public const int BrokenOrdersDetected = 2131296587;
 			
 			// aapt resource value: 0x7f0900ea
 			public const int Buyer = 2131296490;
@@ -1303,14 +2146,32 @@ namespace Cysalix {
 			// aapt resource value: 0x7f09010c
 			public const int Buyers = 2131296524;
 			
+			// aapt resource value: 0x7f09014c
+			public const int call_failure = 2131296588;
+			
 			// aapt resource value: 0x7f09005d
 			public const int Cancel = 2131296349;
+			
+			// aapt resource value: 0x7f09014d
+			public const int cancel = 2131296589;
 			
 			// aapt resource value: 0x7f09005e
 			public const int Close = 2131296350;
 			
+			// aapt resource value: 0x7f09014e
+			public const int close = 2131296590;
+			
 			// aapt resource value: 0x7f090126
 			public const int CommaSeparator = 2131296550;
+			
+			// aapt resource value: 0x7f09014f
+			public const int Common_No = 2131296591;
+			
+			// aapt resource value: 0x7f090150
+			public const int Common_Warning = 2131296592;
+			
+			// aapt resource value: 0x7f090151
+			public const int Common_Yes = 2131296593;
 			
 			// aapt resource value: 0x7f09011a
 			public const int Compass = 2131296538;
@@ -1336,6 +2197,9 @@ namespace Cysalix {
 			// aapt resource value: 0x7f0900a9
 			public const int CutPieceAdd = 2131296425;
 			
+			// aapt resource value: 0x7f090152
+			public const int CutPieceAdd_Saved = 2131296594;
+			
 			// aapt resource value: 0x7f0900be
 			public const int CutPieceAdded = 2131296446;
 			
@@ -1348,11 +2212,32 @@ namespace Cysalix {
 			// aapt resource value: 0x7f0900ab
 			public const int CutPieceModifyDelete = 2131296427;
 			
+			// aapt resource value: 0x7f090153
+			public const int CutPieceModifyDelete_Deleted = 2131296595;
+			
+			// aapt resource value: 0x7f090154
+			public const int CutPieceModifyDelete_Saved = 2131296596;
+			
 			// aapt resource value: 0x7f0900aa
 			public const int CutPiecesAdd = 2131296426;
 			
 			// aapt resource value: 0x7f0900ac
 			public const int CutPiecesModifyDelete = 2131296428;
+			
+			// aapt resource value: 0x7f090155
+			public const int CysalixDirDoesNotExist = 2131296597;
+			
+			// aapt resource value: 0x7f090156
+			public const int CysalixIsNotDirectory = 2131296598;
+			
+			// aapt resource value: 0x7f090157
+			public const int datetime_prefix_today = 2131296599;
+			
+			// aapt resource value: 0x7f090158
+			public const int datetime_prefix_yesterday = 2131296600;
+			
+			// aapt resource value: 0x7f090159
+			public const int DeactivatingGps = 2131296601;
 			
 			// aapt resource value: 0x7f090122
 			public const int Declination = 2131296546;
@@ -1360,14 +2245,47 @@ namespace Cysalix {
 			// aapt resource value: 0x7f09005f
 			public const int Decline = 2131296351;
 			
+			// aapt resource value: 0x7f09015a
+			public const int default_safety_instructions = 2131296602;
+			
 			// aapt resource value: 0x7f090060
 			public const int Delete = 2131296352;
+			
+			// aapt resource value: 0x7f09015b
+			public const int delete = 2131296603;
 			
 			// aapt resource value: 0x7f090107
 			public const int Description = 2131296519;
 			
 			// aapt resource value: 0x7f090115
 			public const int Details = 2131296533;
+			
+			// aapt resource value: 0x7f09015c
+			public const int dialog_cancel = 2131296604;
+			
+			// aapt resource value: 0x7f09015d
+			public const int dialog_no = 2131296605;
+			
+			// aapt resource value: 0x7f09015e
+			public const int dialog_selectworkarea_title = 2131296606;
+			
+			// aapt resource value: 0x7f09015f
+			public const int dialog_title_error = 2131296607;
+			
+			// aapt resource value: 0x7f090160
+			public const int dialog_title_info = 2131296608;
+			
+			// aapt resource value: 0x7f090161
+			public const int dialog_title_purpose = 2131296609;
+			
+			// aapt resource value: 0x7f090162
+			public const int dialog_value_centimeter = 2131296610;
+			
+			// aapt resource value: 0x7f090163
+			public const int dialog_value_length = 2131296611;
+			
+			// aapt resource value: 0x7f090164
+			public const int dialog_yes = 2131296612;
 			
 			// aapt resource value: 0x7f0900d1
 			public const int Diameter = 2131296465;
@@ -1378,14 +2296,38 @@ namespace Cysalix {
 			// aapt resource value: 0x7f090139
 			public const int Diameter_Title_Format = 2131296569;
 			
+			// aapt resource value: 0x7f090165
+			public const int DisableGPSTesting = 2131296613;
+			
+			// aapt resource value: 0x7f090166
+			public const int DisclaimerForGps = 2131296614;
+			
 			// aapt resource value: 0x7f0900b4
 			public const int DistanceEvaluationStarted = 2131296436;
 			
 			// aapt resource value: 0x7f0900b5
 			public const int DistanceEvaluationStopped = 2131296437;
 			
+			// aapt resource value: 0x7f090167
+			public const int dotted_eicrclesep = 2131296615;
+			
+			// aapt resource value: 0x7f090168
+			public const int emailretrieve_error_parseerror = 2131296616;
+			
+			// aapt resource value: 0x7f090169
+			public const int emailretrieve_error_settings = 2131296617;
+			
+			// aapt resource value: 0x7f09016a
+			public const int emailretrieve_noitems = 2131296618;
+			
+			// aapt resource value: 0x7f09016b
+			public const int EmailsDownloadingAndParsing = 2131296619;
+			
 			// aapt resource value: 0x7f0900ff
 			public const int Emergency = 2131296511;
+			
+			// aapt resource value: 0x7f09016c
+			public const int EnableGPSTesting = 2131296620;
 			
 			// aapt resource value: 0x7f0900c6
 			public const int EnduranceGuideline = 2131296454;
@@ -1396,17 +2338,41 @@ namespace Cysalix {
 			// aapt resource value: 0x7f090061
 			public const int Error = 2131296353;
 			
+			// aapt resource value: 0x7f09016d
+			public const int error = 2131296621;
+			
+			// aapt resource value: 0x7f09016e
+			public const int error_cameraisnotinitialized = 2131296622;
+			
+			// aapt resource value: 0x7f09016f
+			public const int exception_orderpositiondeserializing = 2131296623;
+			
 			// aapt resource value: 0x7f0900a8
 			public const int ExitApplication = 2131296424;
+			
+			// aapt resource value: 0x7f090170
+			public const int ExitDialog = 2131296624;
 			
 			// aapt resource value: 0x7f09000c
 			public const int FatCowInfo = 2131296268;
 			
+			// aapt resource value: 0x7f090171
+			public const int fetched = 2131296625;
+			
 			// aapt resource value: 0x7f0900cf
 			public const int Fetched_Short = 2131296463;
 			
+			// aapt resource value: 0x7f090172
+			public const int FindingEmails = 2131296626;
+			
 			// aapt resource value: 0x7f0900d3
 			public const int FixLengths = 2131296467;
+			
+			// aapt resource value: 0x7f090173
+			public const int FixSelectionDialog_Title = 2131296627;
+			
+			// aapt resource value: 0x7f090174
+			public const int FixValueMeter = 2131296628;
 			
 			// aapt resource value: 0x7f09012b
 			public const int FloatDegree_Format = 2131296555;
@@ -1420,11 +2386,20 @@ namespace Cysalix {
 			// aapt resource value: 0x7f0900e7
 			public const int ForestDistrict_Short = 2131296487;
 			
+			// aapt resource value: 0x7f090175
+			public const int forestousageinfo = 2131296629;
+			
+			// aapt resource value: 0x7f090176
+			public const int fragment_workingarea_unknown = 2131296630;
+			
 			// aapt resource value: 0x7f090110
 			public const int From = 2131296528;
 			
 			// aapt resource value: 0x7f09011c
 			public const int GeoN = 2131296540;
+			
+			// aapt resource value: 0x7f090177
+			public const int goodgrade_sizegrade_from = 2131296631;
 			
 			// aapt resource value: 0x7f0900f1
 			public const int GoodsGrade_Short = 2131296497;
@@ -1441,14 +2416,35 @@ namespace Cysalix {
 			// aapt resource value: 0x7f0900fc
 			public const int Gps = 2131296508;
 			
+			// aapt resource value: 0x7f090178
+			public const int gps_disabled_on_gui = 2131296632;
+			
 			// aapt resource value: 0x7f090112
 			public const int GpsFix = 2131296530;
+			
+			// aapt resource value: 0x7f090179
+			public const int GpsFixObtained = 2131296633;
+			
+			// aapt resource value: 0x7f09017a
+			public const int GpsHasFirstFix = 2131296634;
+			
+			// aapt resource value: 0x7f09017b
+			public const int GpsHasToBeActivated = 2131296635;
+			
+			// aapt resource value: 0x7f09017c
+			public const int headline_error = 2131296636;
 			
 			// aapt resource value: 0x7f090124
 			public const int Height = 2131296548;
 			
+			// aapt resource value: 0x7f09017d
+			public const int Hint = 2131296637;
+			
 			// aapt resource value: 0x7f090106
 			public const int Id = 2131296518;
+			
+			// aapt resource value: 0x7f09017e
+			public const int Idents = 2131296638;
 			
 			// aapt resource value: 0x7f090062
 			public const int IncludeData = 2131296354;
@@ -1456,17 +2452,38 @@ namespace Cysalix {
 			// aapt resource value: 0x7f090063
 			public const int Info = 2131296355;
 			
+			// aapt resource value: 0x7f09017f
+			public const int info_about_title = 2131296639;
+			
 			// aapt resource value: 0x7f0900c2
 			public const int InfoModeOff = 2131296450;
 			
 			// aapt resource value: 0x7f0900c1
 			public const int InfoModeOn = 2131296449;
 			
+			// aapt resource value: 0x7f090180
+			public const int input_screen_length = 2131296640;
+			
+			// aapt resource value: 0x7f090181
+			public const int input_screen_lumber_buyer = 2131296641;
+			
+			// aapt resource value: 0x7f090182
+			public const int input_screen_min_max = 2131296642;
+			
+			// aapt resource value: 0x7f090183
+			public const int input_screen_treetop = 2131296643;
+			
 			// aapt resource value: 0x7f090134
 			public const int IntCentimeter_Format = 2131296564;
 			
 			// aapt resource value: 0x7f090132
 			public const int IntMeter_Format = 2131296562;
+			
+			// aapt resource value: 0x7f090184
+			public const int ItemAsString_AbbreviationAndBuyer = 2131296644;
+			
+			// aapt resource value: 0x7f090185
+			public const int ItemAsString_Fix = 2131296645;
 			
 			// aapt resource value: 0x7f090114
 			public const int LastGpsUpdate = 2131296532;
@@ -1497,6 +2514,9 @@ namespace Cysalix {
 			
 			// aapt resource value: 0x7f090064
 			public const int License = 2131296356;
+			
+			// aapt resource value: 0x7f090186
+			public const int LicenseDialog_Title = 2131296646;
 			
 			// aapt resource value: 0x7f090125
 			public const int LinearDistance = 2131296549;
@@ -1534,6 +2554,30 @@ namespace Cysalix {
 			// aapt resource value: 0x7f09011b
 			public const int MagN = 2131296539;
 			
+			// aapt resource value: 0x7f090187
+			public const int Magnetic = 2131296647;
+			
+			// aapt resource value: 0x7f090188
+			public const int main_cutpiece_delete_message = 2131296648;
+			
+			// aapt resource value: 0x7f090189
+			public const int main_manage_add_success = 2131296649;
+			
+			// aapt resource value: 0x7f09018a
+			public const int main_manage_context_title = 2131296650;
+			
+			// aapt resource value: 0x7f09018b
+			public const int main_manage_delete_success = 2131296651;
+			
+			// aapt resource value: 0x7f09018c
+			public const int main_manage_duplicate_success = 2131296652;
+			
+			// aapt resource value: 0x7f09018d
+			public const int main_manage_modify_success = 2131296653;
+			
+			// aapt resource value: 0x7f09018e
+			public const int main_retrieve = 2131296654;
+			
 			// aapt resource value: 0x7f090066
 			public const int MainMenu = 2131296358;
 			
@@ -1548,6 +2592,36 @@ namespace Cysalix {
 			
 			// aapt resource value: 0x7f0900fb
 			public const int Measures = 2131296507;
+			
+			// aapt resource value: 0x7f09018f
+			public const int media_checking = 2131296655;
+			
+			// aapt resource value: 0x7f090190
+			public const int media_mounted = 2131296656;
+			
+			// aapt resource value: 0x7f090191
+			public const int media_no_fs = 2131296657;
+			
+			// aapt resource value: 0x7f090192
+			public const int media_not_available = 2131296658;
+			
+			// aapt resource value: 0x7f090193
+			public const int media_readonly = 2131296659;
+			
+			// aapt resource value: 0x7f090194
+			public const int media_removed = 2131296660;
+			
+			// aapt resource value: 0x7f090195
+			public const int media_shared = 2131296661;
+			
+			// aapt resource value: 0x7f090196
+			public const int media_undefined = 2131296662;
+			
+			// aapt resource value: 0x7f090197
+			public const int media_unknown = 2131296663;
+			
+			// aapt resource value: 0x7f090198
+			public const int media_unmounted = 2131296664;
 			
 			// aapt resource value: 0x7f09007e
 			public const int MediaBadRemoval = 2131296382;
@@ -1576,6 +2650,15 @@ namespace Cysalix {
 			// aapt resource value: 0x7f090079
 			public const int MediaUnmounted = 2131296377;
 			
+			// aapt resource value: 0x7f090199
+			public const int message_notext = 2131296665;
+			
+			// aapt resource value: 0x7f09019a
+			public const int meter = 2131296666;
+			
+			// aapt resource value: 0x7f09019b
+			public const int MeterValue = 2131296667;
+			
 			// aapt resource value: 0x7f0900d6
 			public const int MinMax = 2131296470;
 			
@@ -1591,20 +2674,44 @@ namespace Cysalix {
 			// aapt resource value: 0x7f090116
 			public const int Navigation = 2131296534;
 			
+			// aapt resource value: 0x7f09019c
+			public const int NavigationDetailsDialog_DeclinationTextView = 2131296668;
+			
+			// aapt resource value: 0x7f09019d
+			public const int NavigationDetailsDialog_HeightTextView = 2131296669;
+			
+			// aapt resource value: 0x7f09019e
+			public const int NavigationDetailsDialog_LocationTextView = 2131296670;
+			
+			// aapt resource value: 0x7f09019f
+			public const int NavigationDetailsDialog_Title = 2131296671;
+			
 			// aapt resource value: 0x7f0900b8
 			public const int NavigationStarted = 2131296440;
 			
 			// aapt resource value: 0x7f0900b9
 			public const int NavigationStopped = 2131296441;
 			
+			// aapt resource value: 0x7f0901a0
+			public const int NetworkHasToBeConnected = 2131296672;
+			
 			// aapt resource value: 0x7f09006a
 			public const int No = 2131296362;
+			
+			// aapt resource value: 0x7f0901a1
+			public const int no = 2131296673;
 			
 			// aapt resource value: 0x7f0900af
 			public const int NoCompassFound = 2131296431;
 			
 			// aapt resource value: 0x7f0900b0
 			public const int NoInternetFound = 2131296432;
+			
+			// aapt resource value: 0x7f0901a2
+			public const int NoOrdersArePresent = 2131296674;
+			
+			// aapt resource value: 0x7f0901a3
+			public const int North = 2131296675;
 			
 			// aapt resource value: 0x7f0900d9
 			public const int Note = 2131296473;
@@ -1618,8 +2725,20 @@ namespace Cysalix {
 			// aapt resource value: 0x7f0900f4
 			public const int Number_Short = 2131296500;
 			
+			// aapt resource value: 0x7f0901a4
+			public const int NumberInputDialog_Title = 2131296676;
+			
+			// aapt resource value: 0x7f0901a5
+			public const int NumberOfSelectedInputs = 2131296677;
+			
 			// aapt resource value: 0x7f09006b
 			public const int Ok = 2131296363;
+			
+			// aapt resource value: 0x7f0901a6
+			public const int OK = 2131296678;
+			
+			// aapt resource value: 0x7f0901a7
+			public const int ok = 2131296679;
 			
 			// aapt resource value: 0x7f090005
 			public const int OpenLayersInfo = 2131296261;
@@ -1672,6 +2791,39 @@ namespace Cysalix {
 			// aapt resource value: 0x7f090120
 			public const int Position = 2131296544;
 			
+			// aapt resource value: 0x7f0901a8
+			public const int PositioningIsActivated = 2131296680;
+			
+			// aapt resource value: 0x7f0901a9
+			public const int PositioningIsDeactivated = 2131296681;
+			
+			// aapt resource value: 0x7f0901aa
+			public const int Preferences_CategoryCutPieceGpsKey = 2131296682;
+			
+			// aapt resource value: 0x7f0901ab
+			public const int Preferences_CategoryDeviceInfoKey = 2131296683;
+			
+			// aapt resource value: 0x7f0901ac
+			public const int Preferences_CutPiece_Gps_AutoLocate = 2131296684;
+			
+			// aapt resource value: 0x7f0901ad
+			public const int Preferences_CutPiece_Gps_Enabled = 2131296685;
+			
+			// aapt resource value: 0x7f0901ae
+			public const int Preferences_CutPiece_Gps_UpdatePeriod = 2131296686;
+			
+			// aapt resource value: 0x7f0901af
+			public const int Preferences_DeviceInfo_AmountOfFilesOnSdCard = 2131296687;
+			
+			// aapt resource value: 0x7f0901b0
+			public const int Preferences_DeviceInfo_PathToSdCard = 2131296688;
+			
+			// aapt resource value: 0x7f0901e0
+			public const int prefs_cut_piece_gps_update_period_title = 2131296736;
+			
+			// aapt resource value: 0x7f0901b1
+			public const int progressDialogTitle_GetEmails = 2131296689;
+			
 			// aapt resource value: 0x7f0900c8
 			public const int Purpose = 2131296456;
 			
@@ -1699,6 +2851,9 @@ namespace Cysalix {
 			// aapt resource value: 0x7f090086
 			public const int Question_WhatToDo = 2131296390;
 			
+			// aapt resource value: 0x7f0901b2
+			public const int Remote = 2131296690;
+			
 			// aapt resource value: 0x7f090101
 			public const int RescuePoint = 2131296513;
 			
@@ -1717,6 +2872,9 @@ namespace Cysalix {
 			// aapt resource value: 0x7f09012e
 			public const int ScmOfInputsHeader_Format = 2131296558;
 			
+			// aapt resource value: 0x7f0901b3
+			public const int ScmResult = 2131296691;
+			
 			// aapt resource value: 0x7f0900e8
 			public const int Section = 2131296488;
 			
@@ -1725,6 +2883,57 @@ namespace Cysalix {
 			
 			// aapt resource value: 0x7f09006d
 			public const int Select = 2131296365;
+			
+			// aapt resource value: 0x7f0901b4
+			public const int Seperator = 2131296692;
+			
+			// aapt resource value: 0x7f0901b5
+			public const int SettingCutPieceGps = 2131296693;
+			
+			// aapt resource value: 0x7f0901b6
+			public const int SettingCutPieceGpsAutoLocate = 2131296694;
+			
+			// aapt resource value: 0x7f0901b7
+			public const int SettingFastInputGoodsGrades = 2131296695;
+			
+			// aapt resource value: 0x7f0901b8
+			public const int SettingFastInputMeasures = 2131296696;
+			
+			// aapt resource value: 0x7f0901b9
+			public const int SettingGpsAccuracyTolerance = 2131296697;
+			
+			// aapt resource value: 0x7f0901ba
+			public const int SettingIsLicenseAccepted = 2131296698;
+			
+			// aapt resource value: 0x7f0901bb
+			public const int SettingPathToSdCard = 2131296699;
+			
+			// aapt resource value: 0x7f0901bc
+			public const int SettingPlayFixSound = 2131296700;
+			
+			// aapt resource value: 0x7f0901bd
+			public const int SettingPop3AuthenticationMethod = 2131296701;
+			
+			// aapt resource value: 0x7f0901be
+			public const int SettingPop3Password = 2131296702;
+			
+			// aapt resource value: 0x7f0901bf
+			public const int SettingPop3Port = 2131296703;
+			
+			// aapt resource value: 0x7f0901c0
+			public const int SettingPop3ReceiveTimeout = 2131296704;
+			
+			// aapt resource value: 0x7f0901c1
+			public const int SettingPop3SendTimeout = 2131296705;
+			
+			// aapt resource value: 0x7f0901c2
+			public const int SettingPop3Server = 2131296706;
+			
+			// aapt resource value: 0x7f0901c3
+			public const int SettingPop3UserName = 2131296707;
+			
+			// aapt resource value: 0x7f0901c4
+			public const int SettingPop3UseSsl = 2131296708;
 			
 			// aapt resource value: 0x7f09006e
 			public const int Settings = 2131296366;
@@ -1756,8 +2965,17 @@ namespace Cysalix {
 			// aapt resource value: 0x7f090127
 			public const int SlashSeparator = 2131296551;
 			
+			// aapt resource value: 0x7f0901c5
+			public const int soft_exit_title = 2131296709;
+			
 			// aapt resource value: 0x7f0900e2
 			public const int SolidCubicMeter = 2131296482;
+			
+			// aapt resource value: 0x7f0901c6
+			public const int solidcubicmeterformat = 2131296710;
+			
+			// aapt resource value: 0x7f0901c7
+			public const int solidcubicmeterformat_total = 2131296711;
 			
 			// aapt resource value: 0x7f09012d
 			public const int SolidCubicMeterSum_Format = 2131296557;
@@ -1776,6 +2994,27 @@ namespace Cysalix {
 			
 			// aapt resource value: 0x7f090071
 			public const int State = 2131296369;
+			
+			// aapt resource value: 0x7f0901c8
+			public const int step_wood_cut_location_button_evaluateLocationViaGps = 2131296712;
+			
+			// aapt resource value: 0x7f0901c9
+			public const int step_wood_cut_location_button_stopEvaluateLocationViaGps = 2131296713;
+			
+			// aapt resource value: 0x7f0901ca
+			public const int step_wood_cut_location_dialog_deleteGpsDataConfirmText = 2131296714;
+			
+			// aapt resource value: 0x7f0901cb
+			public const int step_wood_cut_location_label_gpsAccuracy = 2131296715;
+			
+			// aapt resource value: 0x7f0901cc
+			public const int step_wood_cut_location_label_location = 2131296716;
+			
+			// aapt resource value: 0x7f0901cd
+			public const int step_wood_cut_location_toast_geoLocationAcquired = 2131296717;
+			
+			// aapt resource value: 0x7f0901ce
+			public const int step_wood_cut_location_toast_gpsNotAvailable = 2131296718;
 			
 			// aapt resource value: 0x7f0900b3
 			public const int StopDistanceEvaluation_GPS = 2131296435;
@@ -1879,11 +3118,17 @@ namespace Cysalix {
 			// aapt resource value: 0x7f09012a
 			public const int Time_Format = 2131296554;
 			
+			// aapt resource value: 0x7f0901cf
+			public const int TimeUpdateStamp = 2131296719;
+			
 			// aapt resource value: 0x7f090096
 			public const int Title_LoadingOrderPositions = 2131296406;
 			
 			// aapt resource value: 0x7f09008b
 			public const int Title_RetrievingNewOrderPositions = 2131296395;
+			
+			// aapt resource value: 0x7f0901d0
+			public const int title_safety_instructions = 2131296720;
 			
 			// aapt resource value: 0x7f090111
 			public const int To = 2131296529;
@@ -1927,8 +3172,26 @@ namespace Cysalix {
 			// aapt resource value: 0x7f09013e
 			public const int TwoStringsWithSlash_Format = 2131296574;
 			
+			// aapt resource value: 0x7f0901d1
+			public const int uncutPart = 2131296721;
+			
 			// aapt resource value: 0x7f0900d0
 			public const int UncutPart_Short = 2131296464;
+			
+			// aapt resource value: 0x7f0901d2
+			public const int Understood = 2131296722;
+			
+			// aapt resource value: 0x7f0901d3
+			public const int UnexpectedException = 2131296723;
+			
+			// aapt resource value: 0x7f0901d4
+			public const int UnitDecimalCoordinates = 2131296724;
+			
+			// aapt resource value: 0x7f0901d5
+			public const int UnitMetersDistanceFormat = 2131296725;
+			
+			// aapt resource value: 0x7f0901d6
+			public const int UnitTimeLastPositionFix = 2131296726;
 			
 			// aapt resource value: 0x7f09007f
 			public const int UnknownState = 2131296383;
@@ -1942,6 +3205,21 @@ namespace Cysalix {
 			// aapt resource value: 0x7f090073
 			public const int User = 2131296371;
 			
+			// aapt resource value: 0x7f0901d7
+			public const int user_change = 2131296727;
+			
+			// aapt resource value: 0x7f0901d8
+			public const int user_change_error = 2131296728;
+			
+			// aapt resource value: 0x7f0901d9
+			public const int validation_outofrange = 2131296729;
+			
+			// aapt resource value: 0x7f0901da
+			public const int validation_stringtoshort = 2131296730;
+			
+			// aapt resource value: 0x7f0901db
+			public const int validation_wronginputpattern = 2131296731;
+			
 			// aapt resource value: 0x7f09006f
 			public const int ViaEmail = 2131296367;
 			
@@ -1951,11 +3229,20 @@ namespace Cysalix {
 			// aapt resource value: 0x7f090007
 			public const int ViewPagerIndicatorInfo = 2131296263;
 			
+			// aapt resource value: 0x7f0901dc
+			public const int warning = 2131296732;
+			
 			// aapt resource value: 0x7f09010f
 			public const int WorkingArea = 2131296527;
 			
+			// aapt resource value: 0x7f0901dd
+			public const int WorkingArea_NoSelected = 2131296733;
+			
 			// aapt resource value: 0x7f090074
 			public const int Yes = 2131296372;
+			
+			// aapt resource value: 0x7f0901de
+			public const int yes = 2131296734;
 			
 			// aapt resource value: 0x7f090075
 			public const int Yesterday = 2131296373;
@@ -2273,6 +3560,12 @@ namespace Cysalix {
 			
 			// aapt resource value: 0x7f040000
 			public const int app_settings = 2130968576;
+			
+			// aapt resource value: 0x7f040001
+			public const int appsettings = 2130968577;
+			
+			// aapt resource value: 0x7f040001
+			public const int AppSettings = 2130968577;
 			
 			static Xml() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();

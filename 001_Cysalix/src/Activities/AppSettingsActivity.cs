@@ -5,7 +5,6 @@ namespace Cysalix.Activities
 	using Android.App;
 	using Android.Preferences;
 
-	using Cysalix.Core;
 
 	using Util.M4A;
 	using Util.M4A.Extensions;

@@ -2,7 +2,6 @@ using Android.App;
 using Android.Content;
 using Android.OS;
 using Android.Support.V4.App;
-using Cysalix.CuttingOrderManager;
 using Fragment = Android.Support.V4.App.DialogFragment;
 
 namespace Cysalix.Dialogs

@@ -3,7 +3,6 @@ using Android.Content;
 using Android.OS;
 using Android.Support.V4.App;
 using Android.Widget;
-using Cysalix.CuttingOrderManager;
 using Fragment = Android.Support.V4.App.DialogFragment;
 
 namespace Cysalix.Dialogs

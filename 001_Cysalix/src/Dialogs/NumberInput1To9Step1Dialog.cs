@@ -2,7 +2,6 @@ using System;
 using Android.App;
 using Android.Content;
 using Android.OS;
-using Cysalix.CuttingOrderManager;
 using Cysalix.ViewGroupDecorators;
 
 namespace Cysalix.Dialogs

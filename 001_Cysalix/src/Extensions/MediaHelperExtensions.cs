@@ -15,31 +15,31 @@ namespace Cysalix.Extensions
 
             switch (mediaHelper.SdCardState)
             {
-                case MediaState.NotAvailable:
+                case MediaState.Unmountable:
                     return getString(Resource.String.media_not_available);
 
-                case MediaState.MediaUnknown:
+                case MediaState.BadRemoval:
                     return getString(Resource.String.media_unknown);
 
-                case MediaState.MediaRemoved:
+                case MediaState.Removed:
                     return getString(Resource.String.media_removed);
 
-                case MediaState.MediaUnmounted:
+                case MediaState.Unmounted:
                     return getString(Resource.String.media_unmounted);
 
-                case MediaState.MediaShared:
+                case MediaState.Shared:
                     return getString(Resource.String.media_shared);
 
-                case MediaState.MediaChecking:
+                case MediaState.Checking:
                     return getString(Resource.String.media_checking);
 
-                case MediaState.MediaMounted:
+                case MediaState.Mounted:
                     return getString(Resource.String.media_mounted);
 
-                case MediaState.MediaReadOnly:
+                case MediaState.MountedReadOnly:
                     return getString(Resource.String.media_readonly);
 
-                case MediaState.MediaNoFsFound:
+                case MediaState.Nofs:
                     return getString(Resource.String.media_no_fs);
 
                 // Any state without its own case, including values added to MediaState later,

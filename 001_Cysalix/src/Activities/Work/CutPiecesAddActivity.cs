@@ -10,7 +10,6 @@ namespace Cysalix.Activities.Work
 	using Android.Widget;
 
 	using Cysalix.Adapters;
-	using Cysalix.Core;
 	using Cysalix.Data;
 	using Cysalix.Data.Extensions;
 	using Cysalix.Dialogs;

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Android.Content.Res;
+using Cysalix.WoodCutServices;
 
 namespace Cysalix.Data.Extensions {
     internal static class OrderPositionsExtensions {

@@ -10,6 +10,7 @@ using Android.Views;
 using Android.Widget;
 
 using Cysalix.Data;
+using Cysalix.Data.Extensions;
 
 using Util.M4A.Extensions;
 

@@ -1,0 +1,87 @@
+// Stand-in for Android's API (Android.Graphics: Color, Paint, PathEffect, DashPathEffect, Typeface,
+// Bitmap, BitmapFactory, Format): values are kept as set; a bitmap keeps its encoded bytes.
+using System.IO;
+
+namespace Android.Graphics
+{
+    public partial struct Color
+    {
+        public Color(int argb) { A = (byte)(argb >> 24); R = (byte)(argb >> 16); G = (byte)(argb >> 8); B = (byte)argb; }
+
+        public Color(int r, int g, int b, int a = 255) { A = (byte)a; R = (byte)r; G = (byte)g; B = (byte)b; }
+
+        public byte A { get; set; }
+        public byte R { get; set; }
+        public byte G { get; set; }
+        public byte B { get; set; }
+
+        public int ToArgb() => A << 24 | R << 16 | G << 8 | B;
+
+        public static implicit operator int(Color c) => c.ToArgb();
+
+        public static Color Black => new Color(unchecked((int)0xFF000000));
+        public static Color White => new Color(unchecked((int)0xFFFFFFFF));
+        public static Color LightGray => new Color(unchecked((int)0xFFD3D3D3));
+        public static Color Yellow => new Color(unchecked((int)0xFFFFFF00));
+        public static Color Red => new Color(unchecked((int)0xFFFF0000));
+        public static Color LightBlue => new Color(unchecked((int)0xFFADD8E6));
+        public static Color LightCoral => new Color(unchecked((int)0xFFF08080));
+        public static Color Transparent => new Color(0x00FFFFFF);
+
+        public override string ToString() => $"#{ToArgb():X8}";
+    }
+
+    public partial class PathEffect : Java.Lang.Object { }
+
+    public partial class DashPathEffect : PathEffect
+    {
+        public DashPathEffect(float[] intervals, float phase) { }
+    }
+
+    public partial class Paint : Java.Lang.Object
+    {
+        public Color Color { get; set; } = Color.Black;
+        public float StrokeWidth { get; set; }
+        public PathEffect PathEffect { get; set; }
+
+        public PathEffect SetPathEffect(PathEffect effect) => PathEffect = effect;
+    }
+
+    public enum TypefaceStyle { Normal = 0, Bold = 1, Italic = 2, BoldItalic = 3 }
+
+    public partial class Typeface : Java.Lang.Object
+    {
+        public TypefaceStyle Style { get; private set; }
+
+        public static Typeface Create(Typeface family, TypefaceStyle style) => new Typeface { Style = style };
+    }
+
+    public enum Format { Unknown = 0, Rgb565 = 4, Nv21 = 17 }
+
+    public partial class Bitmap : Java.Lang.Object
+    {
+        readonly byte[] _data;
+
+        internal Bitmap(byte[] data) { _data = data; }
+
+        public bool Compress(CompressFormat format, int quality, Stream stream)
+        {
+            stream.Write(_data, 0, _data.Length);
+            return true;
+        }
+
+        public enum CompressFormat { Jpeg, Png, Webp }
+    }
+
+    public static partial class BitmapFactory
+    {
+        public static Bitmap DecodeStream(Stream stream)
+        {
+            var ms = new MemoryStream();
+            stream.CopyTo(ms);
+            return new Bitmap(ms.ToArray());
+        }
+
+        public static Bitmap DecodeFile(string pathName) => new Bitmap(File.ReadAllBytes(pathName));
+    }
+}

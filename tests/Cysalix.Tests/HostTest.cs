@@ -1,0 +1,42 @@
+using System;
+using System.IO;
+using Android.App;
+using Util.M4A.Pools;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Cysalix.Tests
+{
+    /// <summary>
+    /// Each test runs on its own device folder: the host and the program's static state start
+    /// anew, as after a fresh install.
+    /// </summary>
+    public abstract class HostTest : IDisposable
+    {
+        protected readonly string DeviceDir;
+
+        protected HostTest()
+        {
+            DeviceDir = Path.Combine(Path.GetTempPath(), "cysalix-test-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(DeviceDir);
+            AndroidHost.Reset(DeviceDir);
+            AppHelper.DeviceInfo = null;
+            AppHelper.SetOrderPositions();
+            AppHelper.SelectedWorkingArea = null;
+            AppHelper.DataReadable = true;
+            AppHelper.CurrentNumber = 0;
+            DoMaxPool.Default.ReleaseAll();
+        }
+
+        protected string CysalixDir => Path.Combine(DeviceDir, "Cysalix");
+
+        protected string DataDir => Path.Combine(CysalixDir, "Data");
+
+        public void Dispose()
+        {
+            AndroidHost.Reset(DeviceDir);
+            try { Directory.Delete(DeviceDir, true); } catch (IOException) { }
+        }
+    }
+}
