@@ -15,7 +15,7 @@ namespace Android.App
     public partial class Dialog : Java.Lang.Object, IDialogInterface
     {
         internal string TitleText, MessageText;
-        internal View ContentView;
+        public View ContentView { get; internal set; } // the view set with SetView; read by tests
         internal bool Cancelable = true;
 
         public Dialog(Context context) { Context = context; }
@@ -49,6 +49,8 @@ namespace Android.App
         }
 
         public void Cancel() => Dismiss();
+
+        public T FindViewById<T>(int id) where T : View => ContentView?.FindViewById<T>(id);
 
         internal virtual void Dump(StringBuilder sb)
         {

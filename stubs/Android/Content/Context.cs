@@ -28,7 +28,7 @@ namespace Android.Content
 
         public string GetString(int resId, params Java.Lang.Object[] formatArgs) => Resources.GetString(resId, formatArgs);
 
-        public virtual object GetSystemService(string name) =>
+        public virtual Java.Lang.Object GetSystemService(string name) =>
             name == LayoutInflaterService ? Android.Views.LayoutInflater.From(this) : SystemServices.Get(name);
 
         public virtual void StartActivity(Intent intent) => AndroidHost.Start(intent, this as Activity ?? AndroidHost.CurrentActivity, null, -1);
@@ -78,8 +78,6 @@ namespace Android.Content
         public string GetStringExtra(string name) => _extras.TryGetValue(name, out var v) ? v as string : null;
         public string[] GetStringArrayExtra(string name) => _extras.TryGetValue(name, out var v) ? v as string[] : null;
         public bool GetBooleanExtra(string name, bool defaultValue) => _extras.TryGetValue(name, out var v) && v is bool b ? b : defaultValue;
-
-        public override string ToString() => $"Intent {{ {(ComponentType != null ? "cmp=" + ComponentType.FullName : "act=" + Action)}{(Data != null ? " dat=" + Data : "")}{(Type != null ? " typ=" + Type : "")} }}";
     }
 
     public enum DialogButtonType { Positive = -1, Negative = -2 }

@@ -20,7 +20,7 @@ namespace Android.Content.Res
 
         Dictionary<string, XElement> Values => _values ??= Directory.GetFiles(Path.Combine(ResourceIdManager.ResourcesDir, "values"), "*.xml")
             .SelectMany(f => XDocument.Load(f).Root.Elements())
-            .GroupBy(e => e.Name.LocalName.Replace("string-array", "array").Replace("integer-array", "array") + "/" + (string)e.Attribute("name"))
+            .GroupBy(e => e.Name.LocalName + "/" + (string)e.Attribute("name"))
             .ToDictionary(g => g.Key, g => g.Last());
 
         XElement Value(string type, int id)
@@ -43,8 +43,6 @@ namespace Android.Content.Res
         public string GetString(int id) => Text(Value("string", id));
 
         public string GetString(int id, params Java.Lang.Object[] formatArgs) => Format(GetString(id), formatArgs);
-
-        public string[] GetStringArray(int id) => Value("array", id).Elements("item").Select(Text).ToArray();
 
         public Android.Graphics.Color GetColor(int id)
         {
@@ -82,12 +80,12 @@ namespace Android.Content.Res
                 switch (char.ToLowerInvariant(conversion))
                 {
                     case 'd':
-                        s = Convert.ToInt64(arg).ToString(flags.Contains(',') ? "N0" : "D", culture);
+                        s = Convert.ToInt64(arg).ToString(culture);
                         break;
                     case 'f':
                         // Java rounds the shortest decimal form of the value half up
                         var d = decimal.Parse(Convert.ToDouble(arg).ToString("R", CultureInfo.InvariantCulture), NumberStyles.Float, CultureInfo.InvariantCulture);
-                        s = Math.Round(d, precision ?? 6, MidpointRounding.AwayFromZero).ToString((flags.Contains(',') ? "N" : "F") + (precision ?? 6), culture);
+                        s = Math.Round(d, precision ?? 6, MidpointRounding.AwayFromZero).ToString("F" + (precision ?? 6), culture);
                         break;
                     default:
                         s = arg == null ? "null"
@@ -97,14 +95,10 @@ namespace Android.Content.Res
                         if (precision.HasValue && s.Length > precision.Value) s = s.Substring(0, precision.Value);
                         break;
                 }
-                if (flags.Contains('+') && "df".Contains(char.ToLowerInvariant(conversion)) && !s.StartsWith("-")) s = "+" + s;
                 if (m.Groups[3].Success)
                 {
                     int width = int.Parse(m.Groups[3].Value);
-                    if (flags.Contains('-')) s = s.PadRight(width);
-                    else if (flags.Contains('0') && s.Length < width)
-                        s = s.StartsWith("-") || s.StartsWith("+") ? s[0] + s.Substring(1).PadLeft(width - 1, '0') : s.PadLeft(width, '0');
-                    else s = s.PadLeft(width);
+                    s = flags.Contains('-') ? s.PadRight(width) : s.PadLeft(width, flags.Contains('0') ? '0' : ' ');
                 }
                 return char.IsUpper(conversion) ? s.ToUpper(culture) : s;
             });
