@@ -32,9 +32,6 @@ namespace Cysalix.Tests
             return main.FindViewById<ListView>(Resource.Id.main_manage_orderpositionslistview);
         }
 
-        private static MimeMessage Mail(string subject, MimeEntity body) =>
-            new MimeMessage(new[] { new MailboxAddress("Forstamt", "fa@example.org") }, new[] { new MailboxAddress("Cysalix", "cysalix@example.org") }, subject, body);
-
         [Fact]
         public void Retrieve_saves_emptied_copies_of_the_attached_positions_and_deletes_only_that_mail()
         {
@@ -48,10 +45,10 @@ namespace Cysalix.Tests
                     using var writer = new StreamWriter(archive.CreateEntry(section + ".xml").Open());
                     writer.Write(orderPosition.Serialize());
                 }
-            var orders = new BodyBuilder { TextBody = "Aufträge" };
+            var orders = new BodyBuilder();
             orders.Attachments.Add("HMM2HMA.zip", zip.ToArray());
-            server.AddMail(Mail("Aufträge", orders.ToMessageBody()));
-            server.AddMail(Mail("Gruß", new TextPart("plain") { Text = "Ohne Anhang" }));
+            server.AddMail(new MimeMessage { Subject = "Aufträge", Body = orders.ToMessageBody() });
+            server.AddMail(new MimeMessage { Subject = "Gruß", Body = new TextPart("plain") { Text = "Ohne Anhang" } });
             PreferenceManager.GetDefaultSharedPreferences(Application.Context).Edit()
                 .PutString(Text(Resource.String.SettingPop3Server), Pop3Server.Host)
                 .PutString(Text(Resource.String.SettingPop3Port), server.Port.ToString())

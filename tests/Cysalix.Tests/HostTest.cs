@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using Android.App;
 using Util.M4A.Pools;
 using Xunit;
@@ -27,6 +28,9 @@ namespace Cysalix.Tests
             AppHelper.DataReadable = true;
             AppHelper.CurrentNumber = 0;
             DoMaxPool.Default.ReleaseAll();
+            // A new process would start with the licence dialog not yet shown.
+            typeof(Cysalix.Dialogs.LicenseDialog).GetField("_isShowing", BindingFlags.NonPublic | BindingFlags.Static)
+                .SetValue(null, false);
         }
 
         protected string CysalixDir => Path.Combine(DeviceDir, "Cysalix");

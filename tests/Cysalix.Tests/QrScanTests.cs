@@ -55,9 +55,8 @@ namespace Cysalix.Tests
             string file = Assert.Single(Directory.GetFiles(DataDir, "*.xml"));
             var saved = OrderPosition.Load(file);
             Assert.Equal((position.OrderNumber, RecordStateEnum.Scanned, 0), (saved.OrderNumber, saved.RecordState, saved.CutPieces.Count));
-            var list = main.FindViewById<ListView>(Resource.Id.main_manage_orderpositionslistview);
-            Assert.Equal(file, Assert.IsAssignableFrom<OrderPosition>(list.GetItemAtPosition(0)).FullXmlFileName);
-            Assert.Equal(1, list.Adapter.Count);
+            var listed = (ArrayAdapter<OrderPosition>)main.FindViewById<ListView>(Resource.Id.main_manage_orderpositionslistview).Adapter;
+            Assert.Equal((1, file), (listed.Count, listed.GetItem(0).FullXmlFileName));
             Assert.Contains(main.GetString(Resource.String.main_manage_add_success), AndroidHost.Toasts);
         }
 

@@ -32,6 +32,8 @@ namespace Cysalix.Tests
 
         static string Text(View v, int id) => v.FindViewById<TextView>(id).Text;
 
+        static string Text(Activity a, int id) => a.FindViewById<TextView>(id).Text;
+
         /// <summary>
         /// One order position per rescue point in the same working area; starts the app, accepts
         /// the licence, taps the rescue-points button and picks the working area.
@@ -107,8 +109,9 @@ namespace Cysalix.Tests
             Assert.Equal(ViewStates.Visible, details.FindViewById<ImageButton>(Resource.Id.showMapImageButton).Visibility);
             Assert.Equal(ViewStates.Visible, details.FindViewById<ImageButton>(Resource.Id.showPilotImageButton).Visibility);
             // The list passes no contacts, so the emergency call stands in.
-            var contact = (ViewGroup)Assert.Single(Enumerable.Range(0, 1).Select(_ => details.FindViewById<ViewGroup>(Resource.Id.emergencyDetailsFragmentContainer))
-                                                     .SelectMany(c => Enumerable.Range(0, c.ChildCount).Select(c.GetChildAt)));
+            var contacts = details.FindViewById<ViewGroup>(Resource.Id.emergencyDetailsFragmentContainer);
+            Assert.Equal(1, contacts.ChildCount);
+            var contact = (ViewGroup)contacts.GetChildAt(0);
             Assert.Equal(Contact.Default.Name, Text(contact, Resource.Id.contactname));
             var dial = (Button)contact.GetChildAt(1);
             Assert.Equal("112", dial.Text);
@@ -172,7 +175,7 @@ namespace Cysalix.Tests
             pilot.FindViewById<Button>(Resource.Id.button_Pilot_Satellites).PerformClick();
             var dialog = Assert.Single(AndroidHost.Dialogs);
             Gps.SetTestProviderLocation("gps", fix);
-            Assert.Equal("48,600000, 9,080000", Text(dialog.ContentView, Resource.Id.TextViewNavigationDetails_LocationTextView));
+            Assert.Equal(S(Resource.String.NavigationDetailsDialog_LocationTextView, 48.6, 9.08), Text(dialog.ContentView, Resource.Id.TextViewNavigationDetails_LocationTextView));
             Assert.Equal(S(Resource.String.NavigationDetailsDialog_DeclinationTextView, declination), Text(dialog.ContentView, Resource.Id.TextViewNavigationDetails_DeclinationTextView));
             Assert.Equal(S(Resource.String.NavigationDetailsDialog_DeclinationTextView, bearing), Text(dialog.ContentView, Resource.Id.TextViewNavigationDetails_BearingTextView));
             Assert.Equal("480 m", Text(dialog.ContentView, Resource.Id.TextViewNavigationDetails_HeightTextView));

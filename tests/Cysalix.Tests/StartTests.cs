@@ -40,6 +40,7 @@ namespace Cysalix.Tests
         public void Indicator_FollowsPager()
         {
             var activity = AndroidHost.StartLauncher(typeof(Resource).Assembly);
+            ((AlertDialog)AndroidHost.Dialogs.Single()).GetButton((int)DialogButtonType.Positive).PerformClick();
             var indicator = activity.FindViewById<TitlePageIndicator>(Resource.Id.indicator_Main);
             var pager = activity.FindViewById<ViewPager>(Resource.Id.pager_Main);
 

@@ -158,6 +158,7 @@ namespace Android.Widget
         {
             Watch(_expandable, adapter);
             _expandable = adapter;
+            _expanded.Clear();
         }
 
         internal override void BuildRows()
