@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Android.App;
@@ -22,6 +23,8 @@ namespace Cysalix.Tests
         static AlertDialog LastDialog => (AlertDialog)AndroidHost.Dialogs.Last();
 
         static void Yes() => LastDialog.GetButton((int)DialogButtonType.Positive).PerformClick();
+
+        static void No() => LastDialog.GetButton((int)DialogButtonType.Negative).PerformClick();
 
         static T Find<T>(int id) where T : View => AndroidHost.CurrentActivity.FindViewById<T>(id);
 
@@ -48,8 +51,7 @@ namespace Cysalix.Tests
                 AndroidHost.PressBack();
             }
             Click(jobButton);
-            var areas = LastDialog.FindViewById<ListView>(View.NoId);
-            Tap(areas, 0);
+            Tap(LastDialog.FindViewById<ListView>(View.NoId), 0); // the dialog's view is the list, which has no id
         }
 
         // Opens a digit dialog and taps one digit per place (one digit: the ones place), then OK.
@@ -62,16 +64,24 @@ namespace Cysalix.Tests
             Yes();
         }
 
+        List<CutPiece> Saved => OrderPosition.Load(Directory.GetFiles(DataDir, "*.xml").Single()).CutPieces;
+
+        // Expands the first lumber and taps its first position, which starts the wizard.
+        static ExpandableListView TapPosition()
+        {
+            var list = Find<ExpandableListView>(Resource.Id.activityCutPiecesAdd_lubersBuyersExpandableListView);
+            Tap(list, 0);
+            Tap(list, 1);
+            return list;
+        }
+
         static bool Shown(int id) => Find<View>(id).Visibility == ViewStates.Visible;
 
         [Fact]
         public void Add_goes_through_all_steps_refuses_a_length_out_of_range_and_saves_the_piece()
         {
-            var position = TestData.OrderPosition();
-            Open(Resource.Id.addCutPiecesButton, true, position);
-            var list = Find<ExpandableListView>(Resource.Id.activityCutPiecesAdd_lubersBuyersExpandableListView);
-            Tap(list, 0);
-            Tap(list, 1);
+            Open(Resource.Id.addCutPiecesButton, true, TestData.OrderPosition());
+            var list = TapPosition();
 
             var wizard = Assert.IsType<WoodCutWizardActivity>(AndroidHost.CurrentActivity);
             Assert.False(Shown(Resource.Id.nextButton));
@@ -102,14 +112,12 @@ namespace Cysalix.Tests
             Click(Resource.Id.readyButton);
 
             Assert.IsType<CutPiecesAddActivity>(AndroidHost.CurrentActivity);
-            string file = Assert.Single(Directory.GetFiles(DataDir, "*.xml"));
-            var input = Assert.Single(Assert.Single(OrderPosition.Load(file).CutPieces).Inputs);
+            var input = Assert.Single(Assert.Single(Saved).Inputs);
             Assert.Equal(("C", 7, 2, 420, 22, 48.5912, 9.0951, 5), (input.GoodsGrade.Abbreviation, input.Number, input.Amount, input.Length, input.Diameter, input.Lat, input.Long, input.Accuracy));
             Assert.Equal(9, AppHelper.CurrentNumber);
             Assert.Contains(Text(Resource.String.CutPieceAdd_Saved), AndroidHost.Toasts);
-            string scm = Text(Resource.String.solidcubicmeterformat, Scm(2, 420, 22));
             Assert.Equal(Text(Resource.String.solidcubicmeterformat_total, Scm(2, 420, 22)), Find<TextView>(Resource.Id.cutpiece_addmodifydelete_sumtextview).Text);
-            Assert.Equal(scm, list.GetChildAt(0).FindViewById<TextView>(Resource.Id.tvLumberQuantity).Text);
+            Assert.Equal(Text(Resource.String.solidcubicmeterformat, Scm(2, 420, 22)), list.GetChildAt(0).FindViewById<TextView>(Resource.Id.tvLumberQuantity).Text);
         }
 
         [Fact]
@@ -135,13 +143,11 @@ namespace Cysalix.Tests
 
             Assert.Contains(Text(Resource.String.CutPieceModifyDelete_Saved), AndroidHost.Toasts);
             Assert.Equal((2, 1000), (Row(0).Number, Row(0).Length));
-            string file = Directory.GetFiles(DataDir, "*.xml").Single();
-            var modified = OrderPosition.Load(file).CutPieces[1];
-            Assert.Equal(new[] { 350, 1000 }, modified.Inputs.Select(i => i.Length));
+            Assert.Equal(new[] { 350, 1000 }, Saved[1].Inputs.Select(i => i.Length));
 
             list.GetChildAt(1).PerformLongClick();
             AndroidHost.SelectContextMenuItem(Resource.Id.context_cutPiecesModifyDelete_delete);
-            LastDialog.GetButton((int)DialogButtonType.Negative).PerformClick();
+            No();
             Assert.Equal(2, list.Adapter.Count);
             list.GetChildAt(1).PerformLongClick();
             AndroidHost.SelectContextMenuItem(Resource.Id.context_cutPiecesModifyDelete_delete);
@@ -151,7 +157,7 @@ namespace Cysalix.Tests
             Assert.Contains(Text(Resource.String.CutPieceModifyDelete_Deleted), AndroidHost.Toasts);
             Assert.Equal(2, Assert.Single(Enumerable.Range(0, list.Adapter.Count).Select(Row)).Number);
             Assert.Equal(Text(Resource.String.solidcubicmeterformat_total, Scm(1, 1000, 20)), Find<TextView>(Resource.Id.cutpiece_addmodifydelete_sumtextview).Text);
-            var deleted = OrderPosition.Load(file).CutPieces[0];
+            var deleted = Saved[0];
             Assert.True(deleted.Deleted && deleted.DeletedAtDateTime > DateTime.Now.AddMinutes(-1));
         }
 
@@ -203,9 +209,7 @@ namespace Cysalix.Tests
             position.Min = position.Max = 400;
             position.FixValues.Clear();
             Open(Resource.Id.addCutPiecesButton, false, position);
-            var list = Find<ExpandableListView>(Resource.Id.activityCutPiecesAdd_lubersBuyersExpandableListView);
-            Tap(list, 0);
-            Tap(list, 1);
+            var list = TapPosition();
             Find<EditText>(Resource.Id.GoodsGradeFragmentNumberEditText).Text = "10";
             Find<RadioGroup>(Resource.Id.GoodsGradeFragmentGoodsGradesRadioGroup).GetChildAt(1).PerformClick();
             Click(Resource.Id.nextButton);
@@ -220,7 +224,7 @@ namespace Cysalix.Tests
             Click(Resource.Id.readyButton);
 
             Assert.NotSame(first, Assert.IsType<WoodCutWizardActivity>(AndroidHost.CurrentActivity));
-            Assert.Single(OrderPosition.Load(Directory.GetFiles(DataDir, "*.xml").Single()).CutPieces);
+            Assert.Single(Saved);
             Assert.Equal("13", Find<EditText>(Resource.Id.GoodsGradeFragmentNumberEditText).Text);
             Assert.True(GradeChecked(1));
             Click(Resource.Id.nextButton);
@@ -232,12 +236,59 @@ namespace Cysalix.Tests
             Assert.Contains(Text(Resource.String.allinputswillbelost), AndroidHost.DumpScreen());
             Yes();
             Assert.IsType<CutPiecesAddActivity>(AndroidHost.CurrentActivity);
-            Assert.Single(OrderPosition.Load(Directory.GetFiles(DataDir, "*.xml").Single()).CutPieces);
-            Tap(list, 0);
-            Tap(list, 1);
+            Assert.Single(Saved);
+            TapPosition();
             Assert.False(GradeChecked(0) || GradeChecked(1));
             Click(Resource.Id.nextButton);
             Assert.False(IsChecked(Resource.Id.MeasuresFragmentLoopCheckBox));
+        }
+
+        [Fact]
+        public void Location_step_restores_a_stored_fix_and_deletes_it_only_after_yes()
+        {
+            var position = TestData.OrderPosition();
+            var input = TestData.AddCutPiece(position, 1, 400, 22, new DateTime(2024, 3, 4, 10, 0, 0)).Inputs[0];
+            (input.Lat, input.Long, input.Accuracy) = (48.5, 9.1, 6);
+            Open(Resource.Id.modifyDeleteCutPieceButton, true, position);
+            Tap(Find<ListView>(Resource.Id.activityCutPiecesModifyDelete_cutPiecesListView), 0);
+            Click(Resource.Id.nextButton);
+            Click(Resource.Id.nextButton);
+
+            Assert.Equal(Text(Resource.String.step_wood_cut_location_label_location, 48.5, 9.1), Find<TextView>(Resource.Id.locationTextView).Text);
+            Click(Resource.Id.deleteLocationDataButton);
+            No();
+            Assert.True(Shown(Resource.Id.deleteLocationDataButton));
+            Click(Resource.Id.deleteLocationDataButton);
+            Yes();
+            Assert.Equal(("- / -", false), (Find<TextView>(Resource.Id.locationTextView).Text, Shown(Resource.Id.deleteLocationDataButton)));
+            Click(Resource.Id.readyButton);
+
+            var saved = Saved.Single().CurrentInput;
+            Assert.Equal((0d, 0d, 0), (saved.Lat, saved.Long, saved.Accuracy));
+        }
+
+        [Fact]
+        public void Position_long_press_and_wizard_header_show_details_purpose_and_rescue_point()
+        {
+            Open(Resource.Id.addCutPiecesButton, false, TestData.OrderPosition());
+            var list = Find<ExpandableListView>(Resource.Id.activityCutPiecesAdd_lubersBuyersExpandableListView);
+            Tap(list, 0);
+            list.GetChildAt(1).PerformLongClick();
+            AndroidHost.SelectContextMenuItem(Resource.Id.context_cutPiecesModifyDelete_orderPositionDetails);
+            Assert.Contains("Nur bei Frost rücken", AndroidHost.DumpScreen());
+            LastDialog.Dismiss();
+
+            Tap(list, 1);
+            Assert.Equal(("AB12", "345"), (Find<TextView>(Resource.Id.rescuePointCountyLabel).Text, Find<TextView>(Resource.Id.rescuePointNumberLabel).Text));
+            Click(Resource.Id.buyerDetailsImageButton);
+            Assert.Contains("Nur bei Frost rücken", AndroidHost.DumpScreen());
+            LastDialog.Dismiss();
+            Click(Resource.Id.purposeImageButton);
+            Assert.Contains("Bauholz", AndroidHost.DumpScreen());
+            LastDialog.Dismiss();
+            Click(Resource.Id.rescuePointImageButton);
+            Assert.IsType<Cysalix.Activities.Emergency.DetailedRescuePointInfoActivity>(AndroidHost.CurrentActivity);
+            Assert.Contains("Revierleiter Maier", AndroidHost.DumpScreen());
         }
     }
 }

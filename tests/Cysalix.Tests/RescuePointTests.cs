@@ -57,6 +57,14 @@ namespace Cysalix.Tests
             return activity;
         }
 
+        // The text is the format filled with the current time (DateTime.ToLongTimeString).
+        static void AssertNow(int formatId, string shown)
+        {
+            var parts = S(formatId, "|").Split('|');
+            var time = DateTime.Parse(shown.Substring(parts[0].Length, shown.Length - parts[0].Length - parts[1].Length));
+            Assert.InRange((DateTime.Now - time).TotalSeconds, -1, 5);
+        }
+
         static string[] Rows(ListView list, int id) =>
             Enumerable.Range(0, list.ChildCount).Select(i => list.GetChildAt(i).FindViewById<TextView>(id)).Select(t => t.Visibility == ViewStates.Visible ? t.Text : null).ToArray();
 
@@ -83,7 +91,7 @@ namespace Cysalix.Tests
             Assert.Equal(new[] { "Entfernung: " + S(Resource.String.ApproxXMeters, (int)fix.DistanceTo(Loc(near))),
                                  "Entfernung: " + S(Resource.String.ApproxXMeters, (int)fix.DistanceTo(Loc(far))), null },
                          Rows(list, Resource.Id.RescuePointCoarseDistance));
-            Assert.Matches(@"^Letzte Aktualisierung: \d{1,2}:\d\d:\d\d", stamp.Text);
+            AssertNow(Resource.String.TimeUpdateStamp, stamp.Text);
             Assert.Equal(S(Resource.String.GpsFixObtained), AndroidHost.Toasts.Last());
 
             // The second tap stops locating: later fixes no longer reorder the list.
@@ -162,7 +170,7 @@ namespace Cysalix.Tests
 
             Assert.Equal(S(Resource.String.UnitMetersDistanceFormat, (int)fix.DistanceTo(Loc(rp))), Text(pilot, Resource.Id.textview_pilot_distance));
             Assert.Equal("8 m", Text(pilot, Resource.Id.textview_pilot_accuracy));
-            Assert.Matches(@"\d\d Uhr$", Text(pilot, Resource.Id.textview_pilot_lastfix));
+            AssertNow(Resource.String.UnitTimeLastPositionFix, Text(pilot, Resource.Id.textview_pilot_lastfix));
             Assert.Equal(S(Resource.String.GpsHasFirstFix), AndroidHost.Toasts.Last());
             float declination = new GeomagneticField(48.6f, 9.08f, 480.7f, 1000).Declination, bearing = fix.BearingTo(Loc(rp));
             Assert.Equal(30f, Needle("Magnetic").Direction);
@@ -172,13 +180,21 @@ namespace Cysalix.Tests
             Assert.Equal(S(Resource.String.North), Needle("Geographic").Text);
             Assert.Equal(Android.Graphics.Color.Yellow, Needle("Pilot").Paint.Color);
 
-            pilot.FindViewById<Button>(Resource.Id.button_Pilot_Satellites).PerformClick();
-            var dialog = Assert.Single(AndroidHost.Dialogs);
+            // A second tap while it is shown stacks no second dialog.
+            var details = pilot.FindViewById<Button>(Resource.Id.button_Pilot_Satellites);
+            details.PerformClick();
+            details.PerformClick();
+            var dialog = (AlertDialog)Assert.Single(AndroidHost.Dialogs);
             Gps.SetTestProviderLocation("gps", fix);
             Assert.Equal(S(Resource.String.NavigationDetailsDialog_LocationTextView, 48.6, 9.08), Text(dialog.ContentView, Resource.Id.TextViewNavigationDetails_LocationTextView));
             Assert.Equal(S(Resource.String.NavigationDetailsDialog_DeclinationTextView, declination), Text(dialog.ContentView, Resource.Id.TextViewNavigationDetails_DeclinationTextView));
             Assert.Equal(S(Resource.String.NavigationDetailsDialog_DeclinationTextView, bearing), Text(dialog.ContentView, Resource.Id.TextViewNavigationDetails_BearingTextView));
             Assert.Equal("480 m", Text(dialog.ContentView, Resource.Id.TextViewNavigationDetails_HeightTextView));
+            // Once closed, the button shows it again.
+            dialog.GetButton((int)DialogButtonType.Negative).PerformClick();
+            Assert.Empty(AndroidHost.Dialogs);
+            details.PerformClick();
+            Assert.Single(AndroidHost.Dialogs);
         }
 
         [Fact]
