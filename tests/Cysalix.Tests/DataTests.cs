@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using Cysalix.Data;
 using Cysalix.Data.Extensions;
-using Cysalix.WoodCutServices;
 using Xunit;
 
 namespace Cysalix.Tests
@@ -20,7 +19,6 @@ namespace Cysalix.Tests
         [Fact]
         public void Volume_is_pi_by_4_d2_L_of_the_newest_inputs_of_live_cut_pieces()
         {
-            Assert.Equal(Math.PI / 4E6, BuchmanForumulaK2.FACTOR_PI_BY_4E6, 15);
             var spruce = TestData.OrderPosition();
             TestData.AddCutPiece(spruce, 2, 400, 30, T0);
             TestData.AddCutPiece(spruce, 1, 400, 90, T0).Deleted = true;

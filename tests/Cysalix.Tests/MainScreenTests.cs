@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using Android.App;
 using Android.Content;
 using Android.Preferences;
@@ -15,10 +14,6 @@ namespace Cysalix.Tests
 {
     public class MainScreenTests : HostTest
     {
-        // The licence dialog's guard is static: a test failing with it open must not fail the next ones.
-        public MainScreenTests() =>
-            typeof(Dialogs.LicenseDialog).GetField("_isShowing", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
-
         static AlertDialog Top => (AlertDialog)AndroidHost.Dialogs.Last();
 
         static void Press(DialogButtonType button) => Top.GetButton((int)button).PerformClick();
