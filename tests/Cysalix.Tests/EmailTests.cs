@@ -6,6 +6,7 @@ using Android.App;
 using Android.Content;
 using Android.Preferences;
 using Android.Support.V4.View;
+using Android.Views;
 using Android.Widget;
 using Cysalix.Activities;
 using Cysalix.Data;
@@ -63,6 +64,10 @@ namespace Cysalix.Tests
             Assert.Equal(2, list.Adapter.Count);
             Assert.Equal("Gruß", server.Mails().Single().Subject);
             Assert.Contains(Text(Resource.String.emailretrieve_error_parseerror), AndroidHost.DumpScreen());
+            var main = AndroidHost.CurrentActivity;
+            Assert.True(main.FindViewById<Button>(Resource.Id.main_manage_showretrieveoptionsbutton).Clickable);
+            Assert.Equal(ViewStates.Visible, main.FindViewById<View>(Resource.Id.controlLinearLayout).Visibility);
+            Assert.Equal(ViewStates.Gone, main.FindViewById<View>(Resource.Id.errorTextView).Visibility);
         }
 
         [Fact]

@@ -89,6 +89,8 @@ namespace Cysalix.Fragments
             if (orderPositionsAvailable)
             {
                 this.ControlLinearLayout.Visibility = ViewStates.Visible;
+                // Positions received without a resume, e.g. by e-mail, end the "no orders" status.
+                if (this._statusTextResourceId == Resource.String.NoOrdersArePresent) this.SetStatus();
             }
             else
             {

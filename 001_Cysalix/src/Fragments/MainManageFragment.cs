@@ -95,6 +95,7 @@ namespace Cysalix.Fragments
                                             try
                                             {
                                                 var emailResults = downloadEmailsTask.GetResult();
+                                                bool hadNoOrderPositions = AppHelper.OrderPositions.Count == 0;
 
                                                 foreach (EmailResult
                                                     emailResult in emailResults)
@@ -137,9 +138,16 @@ namespace Cysalix.Fragments
                                                     return;
                                                 }
 
-                                                // The button is not made clickable again on this
-                                                // path.
                                                 FillListView();
+                                                ShowRetrieveOptionsButton.Clickable = true;
+
+                                                // Going from empty to received positions lets
+                                                // MainActivity update its GUI for the former empty
+                                                // state.
+                                                if (hadNoOrderPositions && AppHelper.OrderPositions.Count > 0)
+                                                {
+                                                    ((MainActivity) Activity).UpdateGui();
+                                                }
                                             }
                                             catch (Exception e)
                                             {
