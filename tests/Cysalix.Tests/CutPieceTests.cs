@@ -159,6 +159,11 @@ namespace Cysalix.Tests
             Assert.Equal(Text(Resource.String.solidcubicmeterformat_total, Scm(1, 1000, 20)), Find<TextView>(Resource.Id.cutpiece_addmodifydelete_sumtextview).Text);
             var deleted = Saved[0];
             Assert.True(deleted.Deleted && deleted.DeletedAtDateTime > DateTime.Now.AddMinutes(-1));
+
+            list.GetChildAt(0).PerformLongClick();
+            AndroidHost.SelectContextMenuItem(Resource.Id.context_cutPiecesModifyDelete_delete);
+            Yes();
+            Assert.Equal(0, list.ChildCount);
         }
 
         // Taps Compute and reads the result dialog: the number of inputs as title, the solid cubic metres as text.

@@ -258,8 +258,7 @@ namespace Cysalix.Activities.Work
 		{
 			var cutPieces = AppHelper.GetOrderPositionsOfSelectedWorkingArea().GetCutPieces().ToArray();
 
-			// With no pieces the old adapter is left in place and only the empty-state text is
-			// shown.
+			// With no pieces the list is emptied and only the empty-state text is shown.
 			if (cutPieces.Length > 0)
 			{
 				this.NoEntriesTextView.Visibility = ViewStates.Gone;
@@ -271,6 +270,7 @@ namespace Cysalix.Activities.Work
 			}
 			else
 			{
+				this.CutPiecesListView.Adapter = null;
 				this.NoEntriesTextView.Visibility = ViewStates.Visible;
 			}
 
