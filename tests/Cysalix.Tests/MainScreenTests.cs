@@ -178,15 +178,16 @@ namespace Cysalix.Tests
         [Fact]
         public void SafetyInstructions_LongPressEdits_RefusesEmptyText()
         {
-            Start();
-            File.WriteAllText(SafetyFile, "Alt");
+            var main = Start();
+            Assert.False(File.Exists(SafetyFile));
             var button = View<Button>(Resource.Id.safetyInstructionsButton);
             button.PerformLongClick();
-            Assert.Equal("Alt", ((EditText)Top.ContentView).Text);
+            Assert.Equal(main.GetString(Resource.String.default_safety_instructions), ((EditText)Top.ContentView).Text);
             Enter(" Helm tragen. ");
             Assert.Equal("Helm tragen.", File.ReadAllText(SafetyFile));
 
             button.PerformLongClick();
+            Assert.Equal("Helm tragen.", ((EditText)Top.ContentView).Text);
             Enter(" ");
             Assert.Contains("Bitte einen Text eingeben.", Screen);
             Assert.Equal("Helm tragen.", File.ReadAllText(SafetyFile));

@@ -28,8 +28,14 @@ namespace Cysalix.Dialogs
 			AlertDialog dialog = null;
 			var txtFile = new Java.IO.File(AppHelper.Settings.PathToSafetyInstructionsFile);
 
-			// Edit mode reads the file without creating it, so the file must already exist, for
-			// example from an earlier read-only showing.
+			// Seeds a missing file with the default text, so that both the read-only and the edit
+			// mode find it.
+			if (!txtFile.Exists())
+			{
+				var txt = Resources.GetString(Resource.String.default_safety_instructions);
+				File.WriteAllText(txtFile.AbsolutePath, txt);
+			}
+
 			if (_isInEditMode)
 			{
 				// show custom editable dialog
@@ -64,12 +70,6 @@ namespace Cysalix.Dialogs
 				var instructionsTextView = layout.FindViewById<TextView>(Resource.Id.SafetyInstructionsTextView);
 				instructionsTextView.SetTextColor(Color.Yellow);
 				instructionsTextView.SetTextSize(ComplexUnitType.Dip, 18);
-				// Seeds a missing file with the default text so later reads and edits find it.
-				if (!txtFile.Exists())
-				{
-					var txt = Resources.GetString(Resource.String.default_safety_instructions);
-					File.WriteAllText(txtFile.AbsolutePath, txt);
-				}
 				// If the path is not a regular file, for example a directory, the text view stays
 				// empty.
 				if (txtFile.IsFile) instructionsTextView.Text = File.ReadAllText(txtFile.AbsolutePath);
