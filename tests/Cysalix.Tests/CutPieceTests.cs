@@ -37,7 +37,7 @@ namespace Cysalix.Tests
         static string Text(int id, params Java.Lang.Object[] args) => AndroidHost.CurrentActivity.Resources.GetString(id, args);
 
         // Saves the positions, starts the app, accepts the licence, sets cut-piece GPS on the settings screen if asked,
-        // taps the cut page's job button and picks the first entry (all areas) of the working-area dialog.
+        // taps the cut page's job button, picks the first entry (all areas) of the working-area dialog and confirms the warning.
         void Open(int jobButton, bool gps, params OrderPosition[] positions)
         {
             foreach (var p in positions) TestData.Save(p, DataDir);
@@ -52,6 +52,7 @@ namespace Cysalix.Tests
             }
             Click(jobButton);
             Tap(LastDialog.FindViewById<ListView>(View.NoId), 0); // the dialog's view is the list, which has no id
+            if (jobButton != Resource.Id.scmCalculatorButton) No(); // add and modify/delete warn that no area is chosen (OK)
         }
 
         // Opens a digit dialog and taps one digit per place (one digit: the ones place), then OK.

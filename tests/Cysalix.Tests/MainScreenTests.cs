@@ -104,12 +104,16 @@ namespace Cysalix.Tests
         [Fact]
         public void Licence_DeclineMovesTaskBack_AsksAgainOnNextResume()
         {
-            Launch();
+            TestData.Save(TestData.OrderPosition(), DataDir);
+            var main = Launch();
+            Assert.False(View<Button>(Resource.Id.addCutPiecesButton).PerformClick());
+            Assert.Single(AndroidHost.Dialogs);
             Press(DialogButtonType.Negative);
             Assert.True(AndroidHost.MovedTaskToBack);
             Assert.Empty(AndroidHost.Dialogs);
-            OpenSettings();
-            AndroidHost.PressBack();
+            Assert.False(AndroidHost.SelectOptionsMenuItem(Resource.Id.optionsmenuitem_Main_Configuration));
+            AndroidHost.ReturnToTask();
+            Assert.Same(main, AndroidHost.CurrentActivity);
             Assert.Contains("[Ablehnen]  [Akzeptieren]", Screen);
             Press(DialogButtonType.Positive);
         }

@@ -95,7 +95,7 @@ namespace Android.App
 
         public bool MoveTaskToBack(bool nonRoot)
         {
-            AndroidHost.MovedTaskToBack = true;
+            AndroidHost.MoveTaskToBack();
             return true;
         }
 

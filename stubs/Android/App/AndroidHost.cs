@@ -1,5 +1,6 @@
-// Stand-in for the Android host itself: the device folder, the activity stack, the dialogs and
-// toasts shown, the intents started, menus and the text dump of the screen.
+// Stand-in for the Android host itself: the device folder, the activity stack, the dialogs (modal)
+// and toasts shown, the task moved to the background, the intents started, menus and the text dump
+// of the screen.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -55,6 +56,30 @@ namespace Android.App
 
         static bool Visible(Dialog dialog) => !(dialog.Context is Activity a) || a == CurrentActivity;
 
+        // A task in the background takes no input; a shown dialog is modal over the current activity.
+        static bool Blocked => MovedTaskToBack || Dialogs.Any(Visible);
+
+        // A view takes a touch unless the task is in the background or it is the current activity's
+        // own and a dialog shows over that activity.
+        internal static bool TakesInput(View view)
+        {
+            while (view.ParentGroup != null) view = view.ParentGroup;
+            return !MovedTaskToBack && !(view == CurrentActivity?.ContentView && Blocked);
+        }
+
+        internal static void MoveTaskToBack()
+        {
+            if (CurrentActivity is { Resumed: true } top) top.PerformPause();
+            MovedTaskToBack = true;
+        }
+
+        // The user returns to the task in the background: its top activity resumes.
+        public static void ReturnToTask()
+        {
+            MovedTaskToBack = false;
+            CurrentActivity?.PerformResume();
+        }
+
         public static Activity StartLauncher(Assembly app)
         {
             var type = app.GetTypes().First(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true);
@@ -99,6 +124,7 @@ namespace Android.App
         public static bool SelectOptionsMenuItem(int itemId)
         {
             var activity = CurrentActivity;
+            if (Blocked) return false;
             var menu = new Menu(activity);
             activity.OnCreateOptionsMenu(menu);
             return activity.OnOptionsItemSelected(menu.FindItem(itemId));
@@ -112,6 +138,7 @@ namespace Android.App
 
         public static bool SelectContextMenuItem(int itemId)
         {
+            if (Blocked) return false;
             var item = _contextMenu.FindItem(itemId);
             var owner = _contextMenuOwner;
             _contextMenu = null;

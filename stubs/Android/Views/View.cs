@@ -46,6 +46,7 @@ namespace Android.Views
 
         public virtual bool PerformClick()
         {
+            if (!Android.App.AndroidHost.TakesInput(this)) return false;
             Click?.Invoke(this, EventArgs.Empty);
             return Click != null;
         }
@@ -53,6 +54,7 @@ namespace Android.Views
         // A row of a list passes its long click to the list (item long click, else context menu).
         public bool PerformLongClick()
         {
+            if (!Android.App.AndroidHost.TakesInput(this)) return false;
             if (LongClick == null && ParentGroup is AdapterView list)
             {
                 int position = list.Kids.IndexOf(this);

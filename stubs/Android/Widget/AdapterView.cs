@@ -64,6 +64,7 @@ namespace Android.Widget
 
         public virtual bool PerformItemClick(View view, int position, long id)
         {
+            if (!Android.App.AndroidHost.TakesInput(this)) return false;
             ItemClick?.Invoke(this, new ItemClickEventArgs(this, view, position, id));
             return ItemClick != null;
         }
@@ -208,6 +209,7 @@ namespace Android.Widget
 
         public override bool PerformItemClick(View view, int position, long id)
         {
+            if (!Android.App.AndroidHost.TakesInput(this)) return false;
             long p = GetExpandableListPosition(position);
             int g = GetPackedPositionGroup(p);
             if (GetPackedPositionType(p) == PackedPositionType.Child)

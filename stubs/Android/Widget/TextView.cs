@@ -96,6 +96,7 @@ namespace Android.Widget
 
         public override bool PerformClick()
         {
+            if (!Android.App.AndroidHost.TakesInput(this)) return false;
             Toggle();
             return base.PerformClick();
         }
