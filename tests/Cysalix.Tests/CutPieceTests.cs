@@ -41,8 +41,7 @@ namespace Cysalix.Tests
         void Open(int jobButton, bool gps, params OrderPosition[] positions)
         {
             foreach (var p in positions) TestData.Save(p, DataDir);
-            AndroidHost.StartLauncher(typeof(Resource).Assembly);
-            Yes();
+            Start();
             if (gps)
             {
                 AndroidHost.SelectOptionsMenuItem(Resource.Id.optionsmenuitem_Main_Configuration);

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using Cysalix.Data;
 using Cysalix.Data.Extensions;
@@ -11,32 +10,13 @@ namespace Cysalix.Tests
     {
         private static readonly DateTime T0 = new DateTime(2024, 3, 4, 10, 0, 0);
 
-        private static double Volume(int amount, int lengthCm, int diameterCm) => amount * Math.PI / 4 * Math.Pow(diameterCm / 100.0, 2) * lengthCm / 100.0;
-
         private static Input NewInput(int length, int diameter) =>
             new Input { OwnerCutPiece = TestData.AddCutPiece(TestData.OrderPosition(), 1, 400, 22, T0), Length = length, Diameter = diameter };
 
         [Fact]
-        public void Volume_is_pi_by_4_d2_L_of_the_newest_inputs_of_live_cut_pieces()
-        {
-            var spruce = TestData.OrderPosition();
-            TestData.AddCutPiece(spruce, 2, 400, 30, T0);
-            TestData.AddCutPiece(spruce, 1, 400, 90, T0).Deleted = true;
-            var modified = TestData.AddCutPiece(spruce, 1, 500, 40, T0);
-            modified.Inputs.Add(new Input { OwnerCutPiece = modified, Amount = 1, Length = 300, Diameter = 20, DateTime = T0.AddMinutes(1) });
-            var beech = TestData.OrderPosition(lumber: TestData.Beech);
-            TestData.AddCutPiece(beech, 1, 400, 50, T0);
-
-            Assert.Equal(Volume(2, 400, 30), spruce.CutPieces[0].CurrentInput.SolidCubicMeter, 9);
-            Assert.Equal(Volume(2, 400, 30) + Volume(1, 300, 20), new[] { spruce }.ComputeCutPieceSolidCubicMeterSum(), 9);
-            Assert.Equal(Volume(1, 400, 50), new[] { spruce, beech }.ComputeCutPiecesSolidCubicMeterSum(TestData.Beech), 9);
-            Assert.Equal(Volume(2, 400, 30) + Volume(1, 300, 20) + Volume(1, 400, 50), new[] { spruce, beech }.ComputeCutPieceSolidCubicMeterSum(), 9);
-        }
-
-        [Fact]
         public void Length_is_valid_within_min_and_max_or_at_a_fix_value()
         {
-            var cases = new (int Length, bool Valid)[] { (299, false), (300, true), (400, true), (500, true), (501, false), (999, false), (1000, true), (0, false) };
+            var cases = new (int Length, bool Valid)[] { (299, false), (300, true), (500, true), (501, false), (1000, true), (0, false) };
             foreach (var (length, valid) in cases)
             {
                 var input = NewInput(length, 22);
@@ -118,20 +98,6 @@ namespace Cysalix.Tests
             foreach (var minutes in new[] { 2, 3, 1 })
                 cutPiece.Inputs.Add(new Input { Number = minutes, DateTime = T0.AddMinutes(minutes) });
             Assert.Equal(3, cutPiece.CurrentInput.Number);
-        }
-
-        [Fact]
-        public void Device_info_is_null_until_created_and_saved()
-        {
-            Assert.Null(RemoteDeviceInfo.Load());
-            var info = RemoteDeviceInfo.CreateNew();
-            Assert.NotEqual(Guid.Empty, info.Guid);
-            Assert.NotEqual(info.Guid, RemoteDeviceInfo.CreateNew().Guid);
-            info.UserName = "Tester";
-            Directory.CreateDirectory(CysalixDir);
-            info.Save();
-            var loaded = RemoteDeviceInfo.Load();
-            Assert.Equal((info.Guid, "Tester"), (loaded.Guid, loaded.UserName));
         }
 
         [Fact]

@@ -25,8 +25,7 @@ namespace Cysalix.Tests
         /// </summary>
         private static ListView Retrieve()
         {
-            var main = AndroidHost.StartLauncher(typeof(Resource).Assembly);
-            ((AlertDialog)AndroidHost.Dialogs.Single()).GetButton((int)DialogButtonType.Positive).PerformClick();
+            var main = Start();
             main.FindViewById<ViewPager>(Resource.Id.pager_Main).CurrentItem = 0;
             main.FindViewById<Button>(Resource.Id.main_manage_showretrieveoptionsbutton).PerformClick();
             AndroidHost.Dialogs.Last().FindViewById<Button>(Resource.Id.retrieveorderpositions_button).PerformClick();

@@ -1,7 +1,9 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using Android.App;
+using Android.Content;
 using Util.M4A.Pools;
 using Xunit;
 
@@ -31,6 +33,16 @@ namespace Cysalix.Tests
             // A new process would start with the licence dialog not yet shown.
             typeof(Cysalix.Dialogs.LicenseDialog).GetField("_isShowing", BindingFlags.NonPublic | BindingFlags.Static)
                 .SetValue(null, false);
+        }
+
+        /// <summary>
+        /// Starts the program as Android does and accepts the licence in the dialog it shows.
+        /// </summary>
+        protected static Activity Start()
+        {
+            var main = AndroidHost.StartLauncher(typeof(Resource).Assembly);
+            ((AlertDialog)AndroidHost.Dialogs.Last()).GetButton((int)DialogButtonType.Positive).PerformClick();
+            return main;
         }
 
         protected string CysalixDir => Path.Combine(DeviceDir, "Cysalix");

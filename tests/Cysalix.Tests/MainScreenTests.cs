@@ -33,13 +33,6 @@ namespace Cysalix.Tests
 
         static Activity Launch() => AndroidHost.StartLauncher(typeof(Resource).Assembly);
 
-        static Activity Start()
-        {
-            var main = Launch();
-            Press(DialogButtonType.Positive);
-            return main;
-        }
-
         static T View<T>(int id) where T : View => AndroidHost.CurrentActivity.FindViewById<T>(id);
 
         static AppSettingsActivity OpenSettings()

@@ -26,12 +26,6 @@ namespace Cysalix.Tests
 
         private static string Text(View row, int id) => row.FindViewById<TextView>(id).Text;
 
-        private void Start()
-        {
-            _main = AndroidHost.StartLauncher(typeof(Resource).Assembly);
-            Click(DialogButtonType.Positive);
-        }
-
         private void Menu(int row, int item)
         {
             List.PerformItemClick(List.GetChildAt(row), row, row);
@@ -41,7 +35,7 @@ namespace Cysalix.Tests
         [Fact]
         public void Create_ShowsErrorsOnTheirFields_ThenSavesNewFileAndListsIt()
         {
-            Start();
+            _main = Start();
             _main.FindViewById<Button>(Id.main_manage_showretrieveoptionsbutton).PerformClick();
             AndroidHost.Dialogs.Single().FindViewById<Button>(Id.editorderposition_button).PerformClick();
             Assert.IsType<OrderPositionEditActivity>(AndroidHost.CurrentActivity);
@@ -89,7 +83,7 @@ namespace Cysalix.Tests
             original.DateTimeSent = DateTime.Today.AddHours(10.25);
             TestData.AddCutPiece(original, 2, 1000, 30, DateTime.Today);
             string originalFile = TestData.Save(original, DataDir);
-            Start();
+            _main = Start();
 
             var row = List.GetChildAt(0);
             Assert.Equal(new[] { 1.41.ToString("0.00") + " fm", "AB12", "345", "Heute, 10:15:00 Uhr", "Forstamt Tübingen (FA TÜ)", "Schönbuch", "12a",

@@ -33,8 +33,7 @@ namespace Cysalix.Tests
         // Starts the app, accepts the licence, turns to the manage page and picks "scan" with the frame in front of the camera.
         private static Activity Scan(string text)
         {
-            var main = AndroidHost.StartLauncher(typeof(Resource).Assembly);
-            ((AlertDialog)AndroidHost.Dialogs.Last()).GetButton((int)DialogButtonType.Positive).PerformClick();
+            var main = Start();
             main.FindViewById<ViewPager>(Resource.Id.pager_Main).CurrentItem = 0;
             main.FindViewById<Button>(Resource.Id.main_manage_showretrieveoptionsbutton).PerformClick();
             Camera.TestPreviewFrame = Frame(text);

@@ -15,7 +15,7 @@ using Xunit;
 namespace Cysalix.Tests
 {
     /// <summary>
-    /// Issue 11: the cut page's rescue-points button, after the working-area selection: the list
+    /// The cut page's rescue-points button, after the working-area selection: the list
     /// with GPS distances, the details with contacts, the map and the pilot.
     /// </summary>
     public class RescuePointTests : HostTest
@@ -41,8 +41,7 @@ namespace Cysalix.Tests
         ShowRescuePointsActivity ShowRescuePoints(params RescuePoint[] points)
         {
             foreach (var rp in points) TestData.Save(TestData.OrderPosition(rescuePoint: rp), DataDir);
-            AndroidHost.StartLauncher(typeof(Resource).Assembly);
-            ((AlertDialog)AndroidHost.Dialogs.Last()).GetButton((int)DialogButtonType.Positive).PerformClick();
+            Start();
             Current.FindViewById<Button>(Resource.Id.showRescuePointsButton).PerformClick();
             ((ListView)AndroidHost.Dialogs.Last().ContentView).PerformItemClick(null, 1, 1);
             return Assert.IsType<ShowRescuePointsActivity>(Current);

@@ -39,8 +39,7 @@ namespace Cysalix.Tests
         [Fact]
         public void Indicator_FollowsPager()
         {
-            var activity = AndroidHost.StartLauncher(typeof(Resource).Assembly);
-            ((AlertDialog)AndroidHost.Dialogs.Single()).GetButton((int)DialogButtonType.Positive).PerformClick();
+            var activity = Start();
             var indicator = activity.FindViewById<TitlePageIndicator>(Resource.Id.indicator_Main);
             var pager = activity.FindViewById<ViewPager>(Resource.Id.pager_Main);
 
