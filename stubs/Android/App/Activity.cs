@@ -59,8 +59,6 @@ namespace Android.App
 
         protected virtual void OnCreate(Bundle savedInstanceState) { }
 
-        protected virtual void OnStart() { }
-
         protected virtual void OnResume() { }
 
         protected virtual void OnPause() { }
@@ -102,7 +100,6 @@ namespace Android.App
         internal void PerformCreate()
         {
             OnCreate(null);
-            if (!Finished) OnStart();
         }
 
         internal virtual void PerformResume()

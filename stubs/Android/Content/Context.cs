@@ -26,8 +26,6 @@ namespace Android.Content
 
         public string GetString(int resId) => Resources.GetString(resId);
 
-        public string GetString(int resId, params Java.Lang.Object[] formatArgs) => Resources.GetString(resId, formatArgs);
-
         public virtual Java.Lang.Object GetSystemService(string name) =>
             name == LayoutInflaterService ? Android.Views.LayoutInflater.From(this) : SystemServices.Get(name);
 
@@ -62,10 +60,9 @@ namespace Android.Content
         public string Action { get; set; }
         public Android.Net.Uri Data { get; set; }
         public string Type { get; set; }
-        public ActivityFlags Flags { get; set; }
         internal Type ComponentType { get; }
 
-        public Intent AddFlags(ActivityFlags flags) { Flags |= flags; return this; }
+        public Intent AddFlags(ActivityFlags flags) => this;
 
         public Intent SetDataAndType(Android.Net.Uri data, string type) { Data = data; Type = type; return this; }
 
@@ -82,11 +79,7 @@ namespace Android.Content
 
     public enum DialogButtonType { Positive = -1, Negative = -2 }
 
-    public partial interface IDialogInterface
-    {
-        void Dismiss();
-        void Cancel();
-    }
+    public partial interface IDialogInterface { }
 
     public partial class DialogClickEventArgs : EventArgs
     {

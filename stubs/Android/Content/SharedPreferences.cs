@@ -1,5 +1,5 @@
 // Stand-in for Android's API (Android.Content.ISharedPreferences, ISharedPreferencesEditor):
-// key/value settings kept in memory and written on Commit/Apply to an XML file in Android's
+// key/value settings kept in memory and written on Commit to an XML file in Android's
 // shared_prefs format.
 using System.Collections.Generic;
 using System.Globalization;
@@ -11,7 +11,6 @@ namespace Android.Content
 {
     public partial interface ISharedPreferences
     {
-        IDictionary<string, object> All { get; }
         bool Contains(string key);
         ISharedPreferencesEditor Edit();
         bool GetBoolean(string key, bool defValue);
@@ -24,16 +23,13 @@ namespace Android.Content
 
     public partial interface ISharedPreferencesEditor
     {
-        ISharedPreferencesEditor Clear();
         bool Commit();
-        void Apply();
         ISharedPreferencesEditor PutBoolean(string key, bool value);
         ISharedPreferencesEditor PutFloat(string key, float value);
         ISharedPreferencesEditor PutInt(string key, int value);
         ISharedPreferencesEditor PutLong(string key, long value);
         ISharedPreferencesEditor PutString(string key, string value);
         ISharedPreferencesEditor PutStringSet(string key, ICollection<string> values);
-        ISharedPreferencesEditor Remove(string key);
     }
 
     internal sealed class FileSharedPreferences : Java.Lang.Object, ISharedPreferences
@@ -62,11 +58,6 @@ namespace Android.Content
                     _ => e.Value,
                 };
             }
-        }
-
-        public IDictionary<string, object> All
-        {
-            get { lock (_map) return new Dictionary<string, object>(_map); }
         }
 
         public bool Contains(string key)
@@ -105,7 +96,6 @@ namespace Android.Content
         {
             private readonly FileSharedPreferences _prefs;
             private readonly Dictionary<string, object> _changes = new Dictionary<string, object>();
-            private bool _clear;
 
             internal Editor(FileSharedPreferences prefs) { _prefs = prefs; }
 
@@ -122,30 +112,19 @@ namespace Android.Content
             public ISharedPreferencesEditor PutLong(string key, long value) => Put(key, value);
             public ISharedPreferencesEditor PutString(string key, string value) => Put(key, value);
             public ISharedPreferencesEditor PutStringSet(string key, ICollection<string> values) => Put(key, values?.ToList());
-            public ISharedPreferencesEditor Remove(string key) => Put(key, null);
-
-            public ISharedPreferencesEditor Clear()
-            {
-                _clear = true;
-                return this;
-            }
 
             public bool Commit()
             {
                 lock (_prefs._map)
                 {
-                    if (_clear) _prefs._map.Clear();
                     foreach (var kv in _changes)
                         if (kv.Value == null) _prefs._map.Remove(kv.Key);
                         else _prefs._map[kv.Key] = kv.Value;
                     _prefs.Save();
                 }
                 _changes.Clear();
-                _clear = false;
                 return true;
             }
-
-            public void Apply() => Commit();
         }
     }
 }

@@ -6,21 +6,15 @@ namespace Android.Graphics
 {
     public partial struct Color
     {
-        public Color(int argb) { A = (byte)(argb >> 24); R = (byte)(argb >> 16); G = (byte)(argb >> 8); B = (byte)argb; }
+        readonly int _argb;
 
-        public Color(int r, int g, int b, int a = 255) { A = (byte)a; R = (byte)r; G = (byte)g; B = (byte)b; }
+        public Color(int argb) { _argb = argb; }
 
-        public byte A { get; set; }
-        public byte R { get; set; }
-        public byte G { get; set; }
-        public byte B { get; set; }
-
-        public int ToArgb() => A << 24 | R << 16 | G << 8 | B;
+        public int ToArgb() => _argb;
 
         public static implicit operator int(Color c) => c.ToArgb();
 
         public static Color Black => new Color(unchecked((int)0xFF000000));
-        public static Color White => new Color(unchecked((int)0xFFFFFFFF));
         public static Color LightGray => new Color(unchecked((int)0xFFD3D3D3));
         public static Color Yellow => new Color(unchecked((int)0xFFFFFF00));
         public static Color Red => new Color(unchecked((int)0xFFFF0000));
@@ -42,21 +36,15 @@ namespace Android.Graphics
     {
         public Color Color { get; set; } = Color.Black;
         public float StrokeWidth { get; set; }
-        public PathEffect PathEffect { get; set; }
 
-        public PathEffect SetPathEffect(PathEffect effect) => PathEffect = effect;
+        public PathEffect SetPathEffect(PathEffect effect) => effect;
     }
 
-    public enum TypefaceStyle { Normal = 0, Bold = 1, Italic = 2, BoldItalic = 3 }
+    public enum TypefaceStyle { Bold = 1 }
 
-    public partial class Typeface : Java.Lang.Object
-    {
-        public TypefaceStyle Style { get; private set; }
+    public partial class Typeface : Java.Lang.Object { }
 
-        public static Typeface Create(Typeface family, TypefaceStyle style) => new Typeface { Style = style };
-    }
-
-    public enum Format { Unknown = 0, Rgb565 = 4, Nv21 = 17 }
+    public enum Format { Rgb565 = 4 }
 
     public partial class Bitmap : Java.Lang.Object
     {
@@ -70,7 +58,7 @@ namespace Android.Graphics
             return true;
         }
 
-        public enum CompressFormat { Jpeg, Png, Webp }
+        public enum CompressFormat { Png = 1 }
     }
 
     public static partial class BitmapFactory
@@ -81,7 +69,5 @@ namespace Android.Graphics
             stream.CopyTo(ms);
             return new Bitmap(ms.ToArray());
         }
-
-        public static Bitmap DecodeFile(string pathName) => new Bitmap(File.ReadAllBytes(pathName));
     }
 }

@@ -21,7 +21,6 @@ namespace Android.Hardware
 
     public enum SensorStatus
     {
-        AccuracyHigh = 3,
     }
 
     public partial interface ISensorEventListener
@@ -43,7 +42,6 @@ namespace Android.Hardware
 
         public Sensor Sensor { get; }
         public IList<float> Values { get; }
-        public SensorStatus Accuracy { get; } = SensorStatus.AccuracyHigh;
     }
 
     public partial class SensorManager : Java.Lang.Object

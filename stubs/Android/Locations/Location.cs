@@ -7,33 +7,20 @@ namespace Android.Locations
 {
     public partial class Location : Java.Lang.Object
     {
-        private float _accuracy;
-
-        public Location(string provider) { Provider = provider; }
+        public Location(string provider) { }
 
         public Location(Location l)
         {
-            Provider = l.Provider;
             Latitude = l.Latitude;
             Longitude = l.Longitude;
             Altitude = l.Altitude;
-            Time = l.Time;
-            _accuracy = l._accuracy;
-            HasAccuracy = l.HasAccuracy;
+            Accuracy = l.Accuracy;
         }
 
-        public string Provider { get; set; }
         public double Latitude { get; set; }
         public double Longitude { get; set; }
         public double Altitude { get; set; }
-        public long Time { get; set; }
-        public bool HasAccuracy { get; private set; }
-
-        public float Accuracy
-        {
-            get => _accuracy;
-            set { _accuracy = value; HasAccuracy = true; }
-        }
+        public float Accuracy { get; set; }
 
         public float DistanceTo(Location dest) => (float)Inverse(this, dest, out _);
 

@@ -20,9 +20,6 @@ namespace Android.Locations
 
     public enum Availability
     {
-        OutOfService = 0,
-        TemporarilyUnavailable = 1,
-        Available = 2,
     }
 
     public partial interface ILocationListener
@@ -49,7 +46,6 @@ namespace Android.Locations
 
         private readonly HashSet<string> _enabled = new HashSet<string> { GpsProvider };
         private readonly List<KeyValuePair<string, ILocationListener>> _listeners = new List<KeyValuePair<string, ILocationListener>>();
-        private readonly Dictionary<string, Location> _lastKnown = new Dictionary<string, Location>();
 
         public bool IsProviderEnabled(string provider) => _enabled.Contains(provider);
 
@@ -66,8 +62,6 @@ namespace Android.Locations
             lock (_listeners) _listeners.RemoveAll(l => l.Value == listener);
         }
 
-        public Location GetLastKnownLocation(string provider) => _lastKnown.TryGetValue(provider, out var l) ? l : null;
-
         public void SetTestProviderEnabled(string provider, bool enabled)
         {
             if (enabled) _enabled.Add(provider); else _enabled.Remove(provider);
@@ -75,7 +69,6 @@ namespace Android.Locations
 
         public void SetTestProviderLocation(string provider, Location loc)
         {
-            _lastKnown[provider] = loc;
             List<ILocationListener> listeners;
             lock (_listeners) listeners = _listeners.Where(l => l.Key == provider).Select(l => l.Value).ToList();
             foreach (var listener in listeners) listener.OnLocationChanged(new Location(loc));

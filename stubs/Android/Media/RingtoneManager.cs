@@ -1,5 +1,5 @@
 // Stand-in for Android's API (Android.Media.RingtoneManager, Ringtone, RingtoneType): ringtones
-// that note being played and make no sound.
+// that make no sound.
 using Android.Content;
 using Uri = Android.Net.Uri;
 
@@ -14,16 +14,13 @@ namespace Android.Media
     {
         public static Uri GetDefaultUri(RingtoneType type) => Uri.Parse("content://settings/system/" + type.ToString().ToLowerInvariant() + "_sound");
 
-        public static Ringtone GetRingtone(Context context, Uri ringtoneUri) => new Ringtone(ringtoneUri);
+        public static Ringtone GetRingtone(Context context, Uri ringtoneUri) => new Ringtone();
     }
 
     public partial class Ringtone : Java.Lang.Object
     {
-        internal Ringtone(Uri uri) { Uri = uri; }
+        internal Ringtone() { }
 
-        public Uri Uri { get; }
-        public bool IsPlaying { get; private set; }
-
-        public void Play() => IsPlaying = true;
+        public void Play() { }
     }
 }

@@ -1,6 +1,6 @@
 // Stand-in for Android's API (Android.Preferences: Preference, PreferenceGroup, PreferenceScreen,
 // PreferenceCategory, CheckBoxPreference, EditTextPreference, ListPreference): preferences bound
-// by key to the default shared preferences. Setting Checked, Text or Value changes the value as
+// by key to the default shared preferences. Setting Checked or Text changes the value as
 // the user does: PreferenceChange is asked first and the value is stored when accepted.
 using System;
 using System.Collections.Generic;
@@ -14,8 +14,6 @@ namespace Android.Preferences
 
         public Context Context { get; }
         public string Key { get; set; }
-        public string Title { get; set; }
-        public string Summary { get; set; }
         public bool Enabled { get; set; } = true;
         public bool Selectable { get; set; } = true;
         internal string DefaultValue { get; set; }
@@ -25,9 +23,9 @@ namespace Android.Preferences
         public event EventHandler<PreferenceChangeEventArgs> PreferenceChange;
         public event EventHandler<PreferenceClickEventArgs> PreferenceClick;
 
-        public bool CallChangeListener(Java.Lang.Object newValue)
+        public bool CallChangeListener()
         {
-            var e = new PreferenceChangeEventArgs(true, this, newValue);
+            var e = new PreferenceChangeEventArgs(true);
             PreferenceChange?.Invoke(this, e);
             return e.Handled;
         }
@@ -37,7 +35,7 @@ namespace Android.Preferences
         {
             if (!Enabled || !Selectable) return;
             OnClick();
-            PreferenceClick?.Invoke(this, new PreferenceClickEventArgs(true, this));
+            PreferenceClick?.Invoke(this, new PreferenceClickEventArgs());
         }
 
         protected virtual void OnClick() { }
@@ -46,29 +44,15 @@ namespace Android.Preferences
 
         public partial class PreferenceChangeEventArgs : EventArgs
         {
-            public PreferenceChangeEventArgs(bool handled, Preference preference, Java.Lang.Object newValue)
+            public PreferenceChangeEventArgs(bool handled)
             {
                 Handled = handled;
-                Preference = preference;
-                NewValue = newValue;
             }
 
             public bool Handled { get; set; }
-            public Preference Preference { get; }
-            public Java.Lang.Object NewValue { get; }
         }
 
-        public partial class PreferenceClickEventArgs : EventArgs
-        {
-            public PreferenceClickEventArgs(bool handled, Preference preference)
-            {
-                Handled = handled;
-                Preference = preference;
-            }
-
-            public bool Handled { get; set; }
-            public Preference Preference { get; }
-        }
+        public partial class PreferenceClickEventArgs : EventArgs { }
     }
 
     public partial class PreferenceGroup : Preference
@@ -117,7 +101,7 @@ namespace Android.Preferences
         public bool Checked
         {
             get => SharedPreferences.GetBoolean(Key, DefaultValue == "true");
-            set { if (CallChangeListener(value)) SharedPreferences.Edit().PutBoolean(Key, value).Commit(); }
+            set { if (CallChangeListener()) SharedPreferences.Edit().PutBoolean(Key, value).Commit(); }
         }
 
         protected override void OnClick() => Checked = !Checked;
@@ -132,7 +116,7 @@ namespace Android.Preferences
         public string Text
         {
             get => SharedPreferences.GetString(Key, DefaultValue);
-            set { if (CallChangeListener(value)) SharedPreferences.Edit().PutString(Key, value).Commit(); }
+            set { if (CallChangeListener()) SharedPreferences.Edit().PutString(Key, value).Commit(); }
         }
 
         internal override void PersistDefault(ISharedPreferencesEditor editor) => editor.PutString(Key, DefaultValue);
@@ -141,12 +125,6 @@ namespace Android.Preferences
     public partial class ListPreference : Preference
     {
         public ListPreference(Context context) : base(context) { }
-
-        public string Value
-        {
-            get => SharedPreferences.GetString(Key, DefaultValue);
-            set { if (CallChangeListener(value)) SharedPreferences.Edit().PutString(Key, value).Commit(); }
-        }
 
         internal override void PersistDefault(ISharedPreferencesEditor editor) => editor.PutString(Key, DefaultValue);
     }

@@ -60,8 +60,6 @@ namespace Android.Preferences
                 _ => new Preference(context),
             };
             p.Key = Attr(context, e, "key");
-            p.Title = Attr(context, e, "title");
-            p.Summary = Attr(context, e, "summary");
             p.Enabled = Attr(context, e, "enabled") != "false";
             p.Selectable = Attr(context, e, "selectable") != "false";
             p.DefaultValue = Attr(context, e, "defaultValue");

@@ -50,7 +50,6 @@ namespace Android.Views
             if (v is TextView t)
             {
                 t.Text = TextOf(Context, e, "text");
-                t.Hint = TextOf(Context, e, "hint");
             }
             if (v is CompoundButton c) c.Checked = Attr(e, "checked") == "true";
             v.Enabled = Attr(e, "enabled") != "false";

@@ -32,10 +32,9 @@ namespace Android.Views
 
     public partial class MenuItem : Java.Lang.Object, IMenuItem
     {
-        public MenuItem(int itemId, string title) { ItemId = itemId; Title = title; }
+        public MenuItem(int itemId, string title) { ItemId = itemId; }
 
         public int ItemId { get; }
-        public string Title { get; }
     }
 
     public partial class Menu : Java.Lang.Object, IContextMenu
@@ -44,8 +43,6 @@ namespace Android.Views
         readonly List<IMenuItem> _items = new List<IMenuItem>();
 
         public Menu(Context context) { _context = context; }
-
-        public string HeaderTitle { get; private set; }
 
         public IMenuItem Add(int groupId, int itemId, int order, string title)
         {
@@ -62,7 +59,6 @@ namespace Android.Views
 
         public IContextMenu SetHeaderTitle(string title)
         {
-            HeaderTitle = title;
             return this;
         }
     }

@@ -152,8 +152,6 @@ namespace Android.Views
         public partial class LayoutParams : Java.Lang.Object
         {
             public const int FillParent = -1;
-            public const int MatchParent = -1;
-            public const int WrapContent = -2;
 
             public LayoutParams(int width, int height) { Width = width; Height = height; }
 

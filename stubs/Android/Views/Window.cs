@@ -1,5 +1,5 @@
 // Stand-in for Android's API (Android.Views: Window, IWindowManager, Display, SurfaceOrientation,
-// WindowFeatures, WindowManagerFlags, SoftInput): one window per activity, its flags kept as set;
+// WindowFeatures, WindowManagerFlags, SoftInput): one window per activity;
 // the display is never rotated.
 using System;
 using Android.Content;
@@ -14,7 +14,7 @@ namespace Android.Views
     [Flags]
     public enum SoftInput { StateHidden = 2 }
 
-    public enum SurfaceOrientation { Rotation0 = 0, Rotation90 = 1, Rotation180 = 2, Rotation270 = 3 }
+    public enum SurfaceOrientation { Rotation0 = 0 }
 
     public partial class Display : Java.Lang.Object
     {
@@ -28,13 +28,11 @@ namespace Android.Views
 
     public partial class Window : Java.Lang.Object
     {
-        public Window(Context context) { Context = context; }
+        public Window(Context context) { }
 
-        public Context Context { get; }
-        public WindowManagerFlags Flags { get; private set; }
         public IWindowManager WindowManager { get; } = new LocalWindowManager();
 
-        public void SetFlags(WindowManagerFlags flags, WindowManagerFlags mask) => Flags = Flags & ~mask | flags & mask;
+        public void SetFlags(WindowManagerFlags flags, WindowManagerFlags mask) { }
 
         sealed class LocalWindowManager : Java.Lang.Object, IWindowManager
         {

@@ -1,6 +1,6 @@
 // Stand-in for Android's API (Android.Webkit: WebView, WebSettings, WebChromeClient,
 // GeolocationPermissions): a web view keeps its settings, its JavaScript interfaces by name and
-// what was loaded into it (Url, LoadedData); it runs no script.
+// the data loaded into it (LoadedData); it runs no script.
 using System.Collections.Generic;
 using Android.Content;
 using Android.Views;
@@ -31,26 +31,22 @@ namespace Android.Webkit
         public WebView(Context context) : base(context) { }
 
         public WebSettings Settings { get; } = new WebSettings();
-        public WebChromeClient WebChromeClient { get; private set; }
         public IDictionary<string, Java.Lang.Object> JavascriptInterfaces { get; } = new Dictionary<string, Java.Lang.Object>();
-        public string Url { get; private set; }
         public string LoadedData { get; private set; }
 
         public void AddJavascriptInterface(Java.Lang.Object obj, string interfaceName) => JavascriptInterfaces[interfaceName] = obj;
 
-        public void SetWebChromeClient(WebChromeClient client) => WebChromeClient = client;
+        public void SetWebChromeClient(WebChromeClient client) { }
 
         public void ClearCache(bool includeDiskFiles) { }
 
         public void LoadUrl(string url)
         {
-            Url = url;
             LoadedData = null;
         }
 
         public void LoadDataWithBaseURL(string baseUrl, string data, string mimeType, string encoding, string historyUrl)
         {
-            Url = baseUrl;
             LoadedData = data;
         }
     }

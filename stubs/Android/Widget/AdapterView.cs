@@ -2,7 +2,7 @@
 // PackedPositionType): a list's rows are its children, built from the adapter (GetView, or
 // GetGroupView/GetChildView of expanded groups) when first needed after the adapter is set or
 // changes. PerformItemClick clicks row n; a row's PerformLongClick (or PerformLongPress) raises
-// ItemLongClick, else opens the list's context menu with the row's menu info.
+// ItemLongClick, else opens the list's context menu.
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -13,7 +13,6 @@ namespace Android.Widget
     public abstract partial class AdapterView : ViewGroup
     {
         bool _dirty;
-        IContextMenuContextMenuInfo _menuInfo;
 
         protected AdapterView(Context context) : base(context) { }
 
@@ -73,13 +72,8 @@ namespace Android.Widget
             var e = new ItemLongClickEventArgs(true, this, view, position, id);
             ItemLongClick?.Invoke(this, e);
             if (ItemLongClick != null && e.Handled) return true;
-            _menuInfo = CreateContextMenuInfo(view, position, id);
             return ShowContextMenu();
         }
-
-        internal virtual IContextMenuContextMenuInfo CreateContextMenuInfo(View view, int position, long id) => new AdapterContextMenuInfo(view, position, id);
-
-        protected override IContextMenuContextMenuInfo ContextMenuInfo => _menuInfo;
 
         public partial class ItemClickEventArgs : EventArgs
         {
@@ -102,20 +96,6 @@ namespace Android.Widget
             public ItemLongClickEventArgs(bool handled, AdapterView parent, View view, int position, long id) : base(parent, view, position, id) { Handled = handled; }
 
             public bool Handled { get; set; }
-        }
-
-        public partial class AdapterContextMenuInfo : Java.Lang.Object, IContextMenuContextMenuInfo
-        {
-            public AdapterContextMenuInfo(View targetView, int position, long id)
-            {
-                TargetView = targetView;
-                Position = position;
-                Id = id;
-            }
-
-            public View TargetView { get; }
-            public int Position { get; }
-            public long Id { get; }
         }
     }
 
@@ -152,7 +132,6 @@ namespace Android.Widget
         public IExpandableListAdapter ExpandableListAdapter => _expandable;
 
         public event EventHandler<ChildClickEventArgs> ChildClick;
-        public event EventHandler<GroupClickEventArgs> GroupClick;
 
         public void SetAdapter(IExpandableListAdapter adapter)
         {
@@ -193,8 +172,6 @@ namespace Android.Widget
             return true;
         }
 
-        public bool IsGroupExpanded(int groupPosition) => _expanded.Contains(groupPosition);
-
         public long GetExpandableListPosition(int flatListPosition) => Kids.Count > flatListPosition ? _packed[flatListPosition] : PackedNull;
 
         public override long GetItemIdAtPosition(int position)
@@ -216,15 +193,9 @@ namespace Android.Widget
                 ChildClick?.Invoke(this, e);
                 return ChildClick != null && e.Handled;
             }
-            var ge = new GroupClickEventArgs(true, this, view, g, id);
-            GroupClick?.Invoke(this, ge);
-            if (GroupClick != null && ge.Handled) return true;
             if (!CollapseGroup(g)) ExpandGroup(g);
             return true;
         }
-
-        internal override IContextMenuContextMenuInfo CreateContextMenuInfo(View view, int position, long id) =>
-            new ExpandableListContextMenuInfo(view, GetExpandableListPosition(position), id);
 
         public static long GetPackedPositionForGroup(int groupPosition) => (groupPosition & 0x7FFFFFFFL) << 32;
 
@@ -256,38 +227,6 @@ namespace Android.Widget
             public View ClickedView { get; }
             public int GroupPosition { get; }
             public int ChildPosition { get; }
-            public long Id { get; }
-        }
-
-        public partial class GroupClickEventArgs : EventArgs
-        {
-            public GroupClickEventArgs(bool handled, ExpandableListView parent, View clickedView, int groupPosition, long id)
-            {
-                Handled = handled;
-                Parent = parent;
-                ClickedView = clickedView;
-                GroupPosition = groupPosition;
-                Id = id;
-            }
-
-            public bool Handled { get; set; }
-            public ExpandableListView Parent { get; }
-            public View ClickedView { get; }
-            public int GroupPosition { get; }
-            public long Id { get; }
-        }
-
-        public partial class ExpandableListContextMenuInfo : Java.Lang.Object, IContextMenuContextMenuInfo
-        {
-            public ExpandableListContextMenuInfo(View targetView, long packedPosition, long id)
-            {
-                TargetView = targetView;
-                PackedPosition = packedPosition;
-                Id = id;
-            }
-
-            public View TargetView { get; }
-            public long PackedPosition { get; }
             public long Id { get; }
         }
     }

@@ -18,10 +18,7 @@ namespace Android.Widget
 
     public partial interface IListAdapter : IAdapter { }
 
-    public partial interface ISpinnerAdapter : IAdapter
-    {
-        View GetDropDownView(int position, View convertView, ViewGroup parent);
-    }
+    public partial interface ISpinnerAdapter : IAdapter { }
 
     public abstract partial class BaseAdapter : Java.Lang.Object, IListAdapter, ISpinnerAdapter
     {
@@ -76,17 +73,13 @@ namespace Android.Widget
     public partial interface IExpandableListAdapter
     {
         int GroupCount { get; }
-        bool HasStableIds { get; }
-        Java.Lang.Object GetChild(int groupPosition, int childPosition);
         long GetChildId(int groupPosition, int childPosition);
         View GetChildView(int groupPosition, int childPosition, bool isLastChild, View convertView, ViewGroup parent);
         int GetChildrenCount(int groupPosition);
         long GetCombinedChildId(long groupId, long childId);
         long GetCombinedGroupId(long groupId);
-        Java.Lang.Object GetGroup(int groupPosition);
         long GetGroupId(int groupPosition);
         View GetGroupView(int groupPosition, bool isExpanded, View convertView, ViewGroup parent);
-        bool IsChildSelectable(int groupPosition, int childPosition);
         void OnGroupCollapsed(int groupPosition);
         void OnGroupExpanded(int groupPosition);
     }

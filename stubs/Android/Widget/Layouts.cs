@@ -1,13 +1,12 @@
 // Stand-in for Android's API (Android.Widget: LinearLayout, Orientation, FrameLayout, TableLayout,
 // TableRow, ScrollView, RadioGroup): containers of views; nothing is measured. A radio button checked in a
 // RadioGroup unchecks the group's other radio buttons (CompoundButton.Checked).
-using System.Linq;
 using Android.Content;
 using Android.Views;
 
 namespace Android.Widget
 {
-    public enum Orientation { Horizontal = 0, Vertical = 1 }
+    public enum Orientation { Vertical = 1 }
 
     public partial class LinearLayout : ViewGroup
     {
@@ -39,7 +38,5 @@ namespace Android.Widget
     public partial class RadioGroup : LinearLayout
     {
         public RadioGroup(Context context) : base(context) { Orientation = Orientation.Vertical; }
-
-        public int CheckedRadioButtonId => Kids.OfType<RadioButton>().FirstOrDefault(r => r.Checked)?.Id ?? NoId;
     }
 }

@@ -1,5 +1,5 @@
 // Stand-in for Android's API (Android.Widget: TextView, EditText, Button, CompoundButton, CheckBox,
-// RadioButton, ImageView, ImageButton): texts, colours, drawables and checked states kept as set;
+// RadioButton, ImageView, ImageButton): texts, colours and checked states kept as set;
 // setting the text raises TextChanged, a change of the checked state raises CheckedChange.
 using System;
 using System.Text;
@@ -16,7 +16,6 @@ namespace Android.Widget
     public partial class TextView : View
     {
         string _text = "";
-        Drawable[] _compoundDrawables = new Drawable[4];
 
         public TextView(Context context) : base(context) { }
 
@@ -25,19 +24,16 @@ namespace Android.Widget
             get => _text;
             set
             {
-                var before = _text.Length;
                 _text = value ?? "";
-                TextChanged?.Invoke(this, new TextChangedEventArgs(_text, 0, before, _text.Length));
+                TextChanged?.Invoke(this, new TextChangedEventArgs());
             }
         }
 
-        public string Hint { get; set; }
         public string Error { get; set; }
         public float TextSize { get; set; } = 14;
         public int CurrentTextColor { get; private set; } = Color.Black;
         public GravityFlags Gravity { get; set; }
         public IMovementMethod MovementMethod { get; set; }
-        public Typeface Typeface { get; set; }
 
         public event EventHandler<TextChangedEventArgs> TextChanged;
 
@@ -45,17 +41,13 @@ namespace Android.Widget
 
         public void SetTextSize(ComplexUnitType unit, float size) => TextSize = size;
 
-        public void SetTypeface(Typeface tf, TypefaceStyle style) => Typeface = Typeface.Create(tf, style);
+        public void SetTypeface(Typeface tf, TypefaceStyle style) { }
 
         public void SetSingleLine() { }
 
-        public void SetCompoundDrawablesWithIntrinsicBounds(Drawable left, Drawable top, Drawable right, Drawable bottom) =>
-            _compoundDrawables = new[] { left, top, right, bottom };
+        public void SetCompoundDrawablesWithIntrinsicBounds(Drawable left, Drawable top, Drawable right, Drawable bottom) { }
 
-        public void SetCompoundDrawablesWithIntrinsicBounds(int left, int top, int right, int bottom) =>
-            _compoundDrawables = Array.ConvertAll(new[] { left, top, right, bottom }, id => id == 0 ? null : Resources.GetDrawable(id));
-
-        public Drawable[] GetCompoundDrawables() => _compoundDrawables;
+        public void SetCompoundDrawablesWithIntrinsicBounds(int left, int top, int right, int bottom) { }
 
         internal override void DumpText(StringBuilder sb) => sb.Append(" \"").Append(Text).Append('"');
     }
@@ -133,11 +125,9 @@ namespace Android.Widget
     {
         public ImageView(Context context) : base(context) { }
 
-        public Drawable Drawable { get; private set; }
+        public void SetImageResource(int resId) { }
 
-        public void SetImageResource(int resId) => Drawable = Resources.GetDrawable(resId);
-
-        public void SetImageDrawable(Drawable drawable) => Drawable = drawable;
+        public void SetImageDrawable(Drawable drawable) { }
     }
 
     public partial class ImageButton : ImageView

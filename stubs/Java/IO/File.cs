@@ -53,8 +53,6 @@ namespace Java.IO
 
         public File[] ListFiles(IFilenameFilter filter) => ListFiles()?.Where(f => filter == null || filter.Accept(this, f.Name)).ToArray();
 
-        public File[] ListFiles(IFileFilter filter) => ListFiles()?.Where(f => filter == null || filter.Accept(f)).ToArray();
-
         public override string ToString() => Path;
     }
 
@@ -69,8 +67,6 @@ namespace Java.IO
         public void Write(byte[] buffer, int byteOffset, int byteCount) => _stream.Write(buffer, byteOffset, byteCount);
 
         public void Flush() => _stream.Flush();
-
-        public void Close() => _stream.Dispose();
 
         public void Dispose() => _stream.Dispose();
     }

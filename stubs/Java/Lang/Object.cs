@@ -13,10 +13,8 @@ namespace Java.Lang
         internal Object(object value) { Value = value; }
 
         public static implicit operator Object(int value) => new Object(value);
-        public static implicit operator Object(long value) => new Object(value);
         public static implicit operator Object(float value) => new Object(value);
         public static implicit operator Object(double value) => new Object(value);
-        public static implicit operator Object(bool value) => new Object(value);
         public static implicit operator Object(string value) => value == null ? null : new String(value);
 
         public override string ToString() => Value == null ? base.ToString() : System.Convert.ToString(Value, CultureInfo.InvariantCulture);

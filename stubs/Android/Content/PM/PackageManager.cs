@@ -25,7 +25,6 @@ namespace Android.Content.PM
             if (packageName != Package) throw new NameNotFoundException(packageName);
             return new PackageInfo
             {
-                PackageName = packageName,
                 VersionName = (string)Manifest.Attribute(AndroidNs + "versionName"),
                 VersionCode = (int?)Manifest.Attribute(AndroidNs + "versionCode") ?? 0
             };
@@ -39,7 +38,6 @@ namespace Android.Content.PM
 
     public partial class PackageInfo : Java.Lang.Object
     {
-        public string PackageName { get; set; }
         public string VersionName { get; set; }
         public int VersionCode { get; set; }
     }

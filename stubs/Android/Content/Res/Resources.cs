@@ -57,7 +57,7 @@ namespace Android.Content.Res
             var name = ResourceIdManager.GetName("drawable", id);
             var file = name == null ? null : Directory.GetFiles(Path.Combine(ResourceIdManager.ResourcesDir, "drawable"), name + ".*").FirstOrDefault();
             if (file == null) throw new NotFoundException($"Resource ID #0x{id:x}");
-            return Android.Graphics.Drawables.Drawable.CreateFromPath(file);
+            return new Android.Graphics.Drawables.BitmapDrawable();
         }
 
         static readonly Regex FormatSpec = new Regex(@"%(\d+\$)?([-#+ 0,(]*)(\d+)?(?:\.(\d+))?([a-zA-Z%])");

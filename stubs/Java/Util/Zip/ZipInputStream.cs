@@ -43,8 +43,6 @@ namespace Java.Util.Zip
             return n == 0 && byteCount > 0 ? -1 : n;
         }
 
-        public void Close() => Dispose();
-
         public void Dispose()
         {
             _entry?.Dispose();

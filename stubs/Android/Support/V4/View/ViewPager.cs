@@ -1,5 +1,5 @@
 // Stand-in for Android's API (Android.Support.V4.View: ViewPager, PagerAdapter): setting the adapter
-// instantiates every page in the pager; the current item is kept and page listeners hear of changes;
+// instantiates every page in the pager; the current item is kept and the page listener hears of it;
 // the dump shows the current page only.
 using System.Collections.Generic;
 using System.Linq;
@@ -22,7 +22,6 @@ namespace Android.Support.V4.View
         PagerAdapter _adapter;
         int _currentItem;
         readonly List<Java.Lang.Object> _pages = new List<Java.Lang.Object>();
-        readonly List<IOnPageChangeListener> _listeners = new List<IOnPageChangeListener>();
         IOnPageChangeListener _listener;
 
         public ViewPager(Context context) : base(context) { }
@@ -48,12 +47,10 @@ namespace Android.Support.V4.View
         {
             if (item == _currentItem) return;
             _currentItem = item;
-            foreach (var l in _listeners.Append(_listener).Where(l => l != null).ToList()) l.OnPageSelected(item);
+            _listener?.OnPageSelected(item);
         }
 
         public void SetOnPageChangeListener(IOnPageChangeListener listener) => _listener = listener;
-
-        public void AddOnPageChangeListener(IOnPageChangeListener listener) => _listeners.Add(listener);
 
         internal override IEnumerable<Android.Views.View> DumpKids =>
             _currentItem < _pages.Count ? Kids.Where(v => _adapter.IsViewFromObject(v, _pages[_currentItem])) : Kids;
