@@ -43,7 +43,7 @@ namespace Android.Content
         internal void Load(string file)
         {
             _file = file;
-            lock (_map) _map.Clear();
+            _map.Clear();
             if (!System.IO.File.Exists(file)) return;
             foreach (var e in XDocument.Load(file).Root.Elements())
             {
@@ -62,12 +62,12 @@ namespace Android.Content
 
         public bool Contains(string key)
         {
-            lock (_map) return _map.ContainsKey(key);
+            return _map.ContainsKey(key);
         }
 
         private T Get<T>(string key, T defValue)
         {
-            lock (_map) return _map.TryGetValue(key, out var v) ? (T)v : defValue;
+            return _map.TryGetValue(key, out var v) ? (T)v : defValue;
         }
 
         public bool GetBoolean(string key, bool defValue) => Get(key, defValue);
@@ -115,13 +115,10 @@ namespace Android.Content
 
             public bool Commit()
             {
-                lock (_prefs._map)
-                {
-                    foreach (var kv in _changes)
-                        if (kv.Value == null) _prefs._map.Remove(kv.Key);
-                        else _prefs._map[kv.Key] = kv.Value;
-                    _prefs.Save();
-                }
+                foreach (var kv in _changes)
+                    if (kv.Value == null) _prefs._map.Remove(kv.Key);
+                    else _prefs._map[kv.Key] = kv.Value;
+                _prefs.Save();
                 _changes.Clear();
                 return true;
             }

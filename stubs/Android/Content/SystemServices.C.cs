@@ -11,25 +11,22 @@ namespace Android.Content
         // Context.GetSystemService(name) for every name but the layout inflater.
         internal static Java.Lang.Object Get(string name)
         {
-            lock (Services)
+            if (Services.TryGetValue(name, out var s)) return s;
+            s = name switch
             {
-                if (Services.TryGetValue(name, out var s)) return s;
-                s = name switch
-                {
-                    Context.LocationService => new Android.Locations.LocationManager(),
-                    Context.SensorService => new Android.Hardware.SensorManager(),
-                    Context.PowerService => new Android.OS.PowerManager(),
-                    Context.ConnectivityService => new Android.Net.ConnectivityManager(),
-                    _ => null,
-                };
-                return Services[name] = s;
-            }
+                Context.LocationService => new Android.Locations.LocationManager(),
+                Context.SensorService => new Android.Hardware.SensorManager(),
+                Context.PowerService => new Android.OS.PowerManager(),
+                Context.ConnectivityService => new Android.Net.ConnectivityManager(),
+                _ => null,
+            };
+            return Services[name] = s;
         }
 
         // AndroidHost.Reset: drops the services, the shared preferences, surfaces and camera frames.
         internal static void Reset()
         {
-            lock (Services) Services.Clear();
+            Services.Clear();
             Android.Preferences.PreferenceManager.Reset();
             Android.Views.SurfaceView.Reset();
             Android.Hardware.Camera.Reset();

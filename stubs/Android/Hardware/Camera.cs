@@ -31,12 +31,12 @@ namespace Android.Hardware
 
         public void StartPreview()
         {
-            lock (Previewing) Previewing.Add(this);
+            Previewing.Add(this);
         }
 
         public void StopPreview()
         {
-            lock (Previewing) Previewing.Remove(this);
+            Previewing.Remove(this);
         }
 
         public void Release() => StopPreview();
@@ -47,7 +47,7 @@ namespace Android.Hardware
         internal static void DeliverPreviewFrames()
         {
             List<Camera> cameras;
-            lock (Previewing) cameras = Previewing.ToList();
+            cameras = Previewing.ToList();
             foreach (var c in cameras)
                 if (TestPreviewFrame != null && c._callback != null) c._callback.OnPreviewFrame((byte[])TestPreviewFrame.Clone(), c);
         }
@@ -56,7 +56,7 @@ namespace Android.Hardware
         {
             TestPreviewFrame = null;
             TestPreviewSize = (640, 480);
-            lock (Previewing) Previewing.Clear();
+            Previewing.Clear();
         }
 
         public partial class Parameters : Java.Lang.Object

@@ -51,20 +51,20 @@ namespace Android.Hardware
 
         public Sensor GetDefaultSensor(SensorType type)
         {
-            lock (_sensors) return _sensors.TryGetValue(type, out var s) ? s : _sensors[type] = new Sensor(type);
+            return _sensors.TryGetValue(type, out var s) ? s : _sensors[type] = new Sensor(type);
         }
 
         public bool RegisterListener(ISensorEventListener listener, Sensor sensor, SensorDelay samplingPeriodUs)
         {
             if (sensor == null) return false;
             var entry = new KeyValuePair<ISensorEventListener, Sensor>(listener, sensor);
-            lock (_listeners) if (!_listeners.Contains(entry)) _listeners.Add(entry);
+            if (!_listeners.Contains(entry)) _listeners.Add(entry);
             return true;
         }
 
         public void UnregisterListener(ISensorEventListener listener, Sensor sensor)
         {
-            lock (_listeners) _listeners.RemoveAll(l => l.Key == listener && l.Value == sensor);
+            _listeners.RemoveAll(l => l.Key == listener && l.Value == sensor);
         }
 
         // Test hook: hands one event of the sensor of this type to the listeners registered for it.
@@ -72,7 +72,7 @@ namespace Android.Hardware
         {
             var sensor = GetDefaultSensor(type);
             List<ISensorEventListener> listeners;
-            lock (_listeners) listeners = _listeners.Where(l => l.Value == sensor).Select(l => l.Key).ToList();
+            listeners = _listeners.Where(l => l.Value == sensor).Select(l => l.Key).ToList();
             foreach (var listener in listeners) listener.OnSensorChanged(new SensorEvent(sensor, (float[])values.Clone()));
         }
 
@@ -91,31 +91,20 @@ namespace Android.Hardware
             ax *= invA; ay *= invA; az *= invA;
             double mx = ay * hz - az * hy, my = az * hx - ax * hz, mz = ax * hy - ay * hx;
             if (R != null) Fill(R, hx, hy, hz, mx, my, mz, ax, ay, az);
-            if (I != null)
-            {
-                double invE = 1 / Math.Sqrt(ex * ex + ey * ey + ez * ez);
-                double c = (ex * mx + ey * my + ez * mz) * invE, s = (ex * ax + ey * ay + ez * az) * invE;
-                Fill(I, 1, 0, 0, 0, c, s, 0, -s, c);
-            }
             return true;
         }
 
-        // Writes a 3x3 matrix into a 9- or 16-element (4x4) array.
+        // Writes a 3x3 matrix into a 9-element array.
         private static void Fill(float[] m, params double[] v)
         {
-            int n = m.Length == 16 ? 4 : 3;
-            Array.Clear(m);
-            for (int r = 0; r < 3; r++)
-                for (int c = 0; c < 3; c++) m[r * n + c] = (float)v[r * 3 + c];
-            if (n == 4) m[15] = 1;
+            for (int i = 0; i < 9; i++) m[i] = (float)v[i];
         }
 
         public static float[] GetOrientation(float[] R, float[] values)
         {
-            int n = R.Length == 16 ? 4 : 3;
-            values[0] = (float)Math.Atan2(R[1], R[n + 1]);
-            values[1] = (float)Math.Asin(-R[2 * n + 1]);
-            values[2] = (float)Math.Atan2(-R[2 * n], R[2 * n + 2]);
+            values[0] = (float)Math.Atan2(R[1], R[4]);
+            values[1] = (float)Math.Asin(-R[7]);
+            values[2] = (float)Math.Atan2(-R[6], R[8]);
             return values;
         }
     }

@@ -54,12 +54,12 @@ namespace Android.Locations
 
         public void RequestLocationUpdates(string provider, long minTime, float minDistance, ILocationListener listener)
         {
-            lock (_listeners) _listeners.Add(new KeyValuePair<string, ILocationListener>(provider, listener));
+            _listeners.Add(new KeyValuePair<string, ILocationListener>(provider, listener));
         }
 
         public void RemoveUpdates(ILocationListener listener)
         {
-            lock (_listeners) _listeners.RemoveAll(l => l.Value == listener);
+            _listeners.RemoveAll(l => l.Value == listener);
         }
 
         public void SetTestProviderEnabled(string provider, bool enabled)
@@ -70,7 +70,7 @@ namespace Android.Locations
         public void SetTestProviderLocation(string provider, Location loc)
         {
             List<ILocationListener> listeners;
-            lock (_listeners) listeners = _listeners.Where(l => l.Key == provider).Select(l => l.Value).ToList();
+            listeners = _listeners.Where(l => l.Key == provider).Select(l => l.Value).ToList();
             foreach (var listener in listeners) listener.OnLocationChanged(new Location(loc));
         }
     }

@@ -60,8 +60,6 @@ namespace Android.Preferences
                 _ => new Preference(context),
             };
             p.Key = Attr(context, e, "key");
-            p.Enabled = Attr(context, e, "enabled") != "false";
-            p.Selectable = Attr(context, e, "selectable") != "false";
             p.DefaultValue = Attr(context, e, "defaultValue");
             if (p.Key != null && p.DefaultValue != null && !prefs.Contains(p.Key)) p.PersistDefault(editor);
             if (p is PreferenceGroup g)

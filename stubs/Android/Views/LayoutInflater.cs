@@ -60,15 +60,12 @@ namespace Android.Views
 
         static Type TypeOf(string name)
         {
-            lock (Types)
-            {
-                if (Types.TryGetValue(name, out var type)) return type;
-                var stubs = typeof(View).Assembly;
-                type = name.Contains('.')
-                    ? Array.Find(AppDomain.CurrentDomain.GetAssemblies(), a => a.GetType(name, false, true) != null)?.GetType(name, false, true)
-                    : stubs.GetType("Android.Widget." + name) ?? stubs.GetType("Android.Views." + name) ?? stubs.GetType("Android.Webkit." + name);
-                return Types[name] = type ?? throw new InvalidOperationException("No view type for element " + name);
-            }
+            if (Types.TryGetValue(name, out var type)) return type;
+            var stubs = typeof(View).Assembly;
+            type = name.Contains('.')
+                ? Array.Find(AppDomain.CurrentDomain.GetAssemblies(), a => a.GetType(name, false, true) != null)?.GetType(name, false, true)
+                : stubs.GetType("Android.Widget." + name) ?? stubs.GetType("Android.Views." + name) ?? stubs.GetType("Android.Webkit." + name);
+            return Types[name] = type ?? throw new InvalidOperationException("No view type for element " + name);
         }
 
         internal static string Attr(XElement e, string name) => (string)e.Attribute(Ns + name);

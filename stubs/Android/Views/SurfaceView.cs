@@ -33,7 +33,7 @@ namespace Android.Views
         public SurfaceView(Context context) : base(context)
         {
             _holder = new SurfaceHolder();
-            lock (Views) Views.Add(this);
+            Views.Add(this);
         }
 
         public ISurfaceHolder Holder => _holder;
@@ -62,12 +62,12 @@ namespace Android.Views
 
         internal static void Reset()
         {
-            lock (Views) Views.Clear();
+            Views.Clear();
         }
 
         private static List<SurfaceView> Of(Context activity)
         {
-            lock (Views) return Views.Where(v => v.Context == activity).ToList();
+            return Views.Where(v => v.Context == activity).ToList();
         }
 
         private sealed class SurfaceHolder : Java.Lang.Object, ISurfaceHolder

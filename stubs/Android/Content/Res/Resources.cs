@@ -1,6 +1,6 @@
 // Stand-in for Android's API (Android.Content.Res.Resources, AssetManager): values from the app's
 // Resources/values/*.xml, drawables from Resources/drawable, assets from Assets/; GetString with
-// arguments formats as Java's String.format does.
+// arguments formats as Java's String.format does for the forms the app's strings use.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -36,8 +36,7 @@ namespace Android.Content.Res
             var s = e.Value.Trim();
             if (s.Length > 1 && s[0] == '"' && s[s.Length - 1] == '"') s = s.Substring(1, s.Length - 2);
             else s = Regex.Replace(s, @"\s+", " ");
-            return Regex.Replace(s, @"\\(u[0-9a-fA-F]{4}|.)", m => m.Groups[1].Value[0] == 'n' ? "\n" : m.Groups[1].Value[0] == 't' ? "\t"
-                : m.Groups[1].Value.Length == 5 ? ((char)Convert.ToInt32(m.Groups[1].Value.Substring(1), 16)).ToString() : m.Groups[1].Value);
+            return s;
         }
 
         public string GetString(int id) => Text(Value("string", id));
@@ -47,8 +46,6 @@ namespace Android.Content.Res
         public Android.Graphics.Color GetColor(int id)
         {
             var s = Value("color", id).Value.Trim().TrimStart('#');
-            if (s.Length <= 4) s = string.Concat(s.Select(c => new string(c, 2)));
-            if (s.Length == 6) s = "ff" + s;
             return new Android.Graphics.Color(unchecked((int)uint.Parse(s, NumberStyles.HexNumber)));
         }
 
@@ -60,24 +57,21 @@ namespace Android.Content.Res
             return new Android.Graphics.Drawables.BitmapDrawable();
         }
 
-        static readonly Regex FormatSpec = new Regex(@"%(\d+\$)?([-#+ 0,(]*)(\d+)?(?:\.(\d+))?([a-zA-Z%])");
+        static readonly Regex FormatSpec = new Regex(@"%(\d+\$)?(?:\.(\d+))?([a-zA-Z])");
 
-        // Java's String.format: %[index$][flags][width][.precision]conversion
+        // Java's String.format: %[index$][.precision]conversion
         internal static string Format(string format, object[] args)
         {
             int next = 0;
             var culture = CultureInfo.CurrentCulture;
             return FormatSpec.Replace(format, m =>
             {
-                char conversion = m.Groups[5].Value[0];
-                if (conversion == '%') return "%";
-                if (conversion == 'n') return "\n";
+                char conversion = m.Groups[3].Value[0];
                 object arg = args[m.Groups[1].Success ? int.Parse(m.Groups[1].Value.TrimEnd('$')) - 1 : next++];
                 if (arg is Java.Lang.Object o && o.Value != null) arg = o.Value;
-                string flags = m.Groups[2].Value;
-                int? precision = m.Groups[4].Success ? int.Parse(m.Groups[4].Value) : null;
+                int? precision = m.Groups[2].Success ? int.Parse(m.Groups[2].Value) : null;
                 string s;
-                switch (char.ToLowerInvariant(conversion))
+                switch (conversion)
                 {
                     case 'd':
                         s = Convert.ToInt64(arg).ToString(culture);
@@ -88,26 +82,11 @@ namespace Android.Content.Res
                         s = Math.Round(d, precision ?? 6, MidpointRounding.AwayFromZero).ToString("F" + (precision ?? 6), culture);
                         break;
                     default:
-                        s = arg == null ? "null"
-                            : arg is bool bo ? (bo ? "true" : "false")
-                            : arg is double || arg is float ? JavaDouble(Convert.ToDouble(arg))
-                            : arg.ToString();
-                        if (precision.HasValue && s.Length > precision.Value) s = s.Substring(0, precision.Value);
+                        s = arg == null ? "null" : arg.ToString();
                         break;
                 }
-                if (m.Groups[3].Success)
-                {
-                    int width = int.Parse(m.Groups[3].Value);
-                    s = flags.Contains('-') ? s.PadRight(width) : s.PadLeft(width, flags.Contains('0') ? '0' : ' ');
-                }
-                return char.IsUpper(conversion) ? s.ToUpper(culture) : s;
+                return s;
             });
-        }
-
-        static string JavaDouble(double d)
-        {
-            var s = d.ToString("R", CultureInfo.InvariantCulture);
-            return double.IsFinite(d) && !s.Contains('.') && !s.Contains('E') ? s + ".0" : s;
         }
 
         public partial class NotFoundException : Exception
