@@ -1,4 +1,4 @@
-// Stand-in for Android's API (Android.Util: Log, LogPriority, ComplexUnitType, IAttributeSet): log lines go to standard error.
+// Stand-in for Android's API (Android.Util: Log, LogPriority, ComplexUnitType): log lines go to standard error.
 using System;
 
 namespace Android.Util
@@ -6,8 +6,6 @@ namespace Android.Util
     public enum LogPriority { Verbose = 2, Debug = 3, Info = 4, Warn = 5, Error = 6, Assert = 7 }
 
     public enum ComplexUnitType { Dip = 1 }
-
-    public partial interface IAttributeSet { }
 
     public static partial class Log
     {
