@@ -2,7 +2,6 @@
 // folder, starts the activity marked [Activity(MainLauncher = true)] as Android does and prints
 // the screen.
 using System;
-using System.IO;
 using Android.App;
 
 namespace Start
@@ -11,12 +10,7 @@ namespace Start
     {
         private static int Main(string[] args)
         {
-            string deviceDir = args.Length > 0
-                ? args[0]
-                : Environment.GetEnvironmentVariable(AndroidHost.DeviceDirVariable)
-                  ?? Path.Combine(Path.GetTempPath(), "cysalix-device");
-            Directory.CreateDirectory(deviceDir);
-            AndroidHost.Reset(deviceDir);
+            AndroidHost.Reset(args.Length > 0 ? args[0] : null);
             AndroidHost.StartLauncher(typeof(Cysalix.Resource).Assembly);
             Console.WriteLine(AndroidHost.DumpScreen());
             return 0;
