@@ -20,9 +20,6 @@ namespace Android.Locations
 
     public enum Availability
     {
-        OutOfService = 0,
-        TemporarilyUnavailable = 1,
-        Available = 2,
     }
 
     public partial interface ILocationListener
@@ -49,7 +46,6 @@ namespace Android.Locations
 
         private readonly HashSet<string> _enabled = new HashSet<string> { GpsProvider };
         private readonly List<KeyValuePair<string, ILocationListener>> _listeners = new List<KeyValuePair<string, ILocationListener>>();
-        private readonly Dictionary<string, Location> _lastKnown = new Dictionary<string, Location>();
 
         public bool IsProviderEnabled(string provider) => _enabled.Contains(provider);
 
@@ -58,15 +54,13 @@ namespace Android.Locations
 
         public void RequestLocationUpdates(string provider, long minTime, float minDistance, ILocationListener listener)
         {
-            lock (_listeners) _listeners.Add(new KeyValuePair<string, ILocationListener>(provider, listener));
+            _listeners.Add(new KeyValuePair<string, ILocationListener>(provider, listener));
         }
 
         public void RemoveUpdates(ILocationListener listener)
         {
-            lock (_listeners) _listeners.RemoveAll(l => l.Value == listener);
+            _listeners.RemoveAll(l => l.Value == listener);
         }
-
-        public Location GetLastKnownLocation(string provider) => _lastKnown.TryGetValue(provider, out var l) ? l : null;
 
         public void SetTestProviderEnabled(string provider, bool enabled)
         {
@@ -75,9 +69,8 @@ namespace Android.Locations
 
         public void SetTestProviderLocation(string provider, Location loc)
         {
-            _lastKnown[provider] = loc;
             List<ILocationListener> listeners;
-            lock (_listeners) listeners = _listeners.Where(l => l.Key == provider).Select(l => l.Value).ToList();
+            listeners = _listeners.Where(l => l.Key == provider).Select(l => l.Value).ToList();
             foreach (var listener in listeners) listener.OnLocationChanged(new Location(loc));
         }
     }
