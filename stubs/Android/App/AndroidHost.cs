@@ -64,7 +64,7 @@ namespace Android.App
         internal static bool TakesInput(View view)
         {
             while (view.ParentGroup != null) view = view.ParentGroup;
-            return !MovedTaskToBack && !(view == CurrentActivity?.ContentView && Blocked);
+            return !MovedTaskToBack && !(view == CurrentActivity?.ContentView && Dialogs.Any(Visible));
         }
 
         internal static void MoveTaskToBack()
