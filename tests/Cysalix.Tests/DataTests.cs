@@ -91,6 +91,14 @@ namespace Cysalix.Tests
         }
 
         [Fact]
+        public void Script_list_quotes_each_value_and_escapes_quotes_backslashes_and_line_breaks()
+        {
+            var values = new object[] { "a", "Hof \"Nord\"", "C:\\x", "1\n2" };
+            Assert.Equal("\"a\",\"Hof \\\"Nord\\\"\",\"C:\\\\x\",\"1\\n2\"",
+                         Util.M4A.Web.JavascriptBuilder.Locations.OpenLayersLocation.CreateCommaSeparatedList(values));
+        }
+
+        [Fact]
         public void Current_input_is_the_newest()
         {
             var cutPiece = new CutPiece();

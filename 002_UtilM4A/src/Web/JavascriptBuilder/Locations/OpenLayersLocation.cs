@@ -42,8 +42,9 @@ namespace Util.M4A.Web.JavascriptBuilder.Locations
 
         public static string CreateCommaSeparatedList(IEnumerable<object> values)
         {
-            // Each value is wrapped in double quotes without escaping, e.g. a, b becomes "a","b".
-            var list = from v in values select string.Concat("\"", v, "\"");
+            // Each value becomes a quoted script string literal, e.g. a, b becomes "a","b"; quotes,
+            // backslashes and line breaks inside a value are escaped.
+            var list = from v in values select System.Web.HttpUtility.JavaScriptStringEncode(v?.ToString(), true);
             string javascript = string.Join(",", list);
             return javascript;
         }
