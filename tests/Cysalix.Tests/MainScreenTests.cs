@@ -224,8 +224,9 @@ namespace Cysalix.Tests
         {
             TestData.Save(TestData.OrderPosition(), DataDir);
             File.WriteAllText(Path.Combine(DataDir, "broken.xml"), "<OrderPosition><Min>");
+            Directory.CreateDirectory(Path.Combine(DataDir, "folder.xml"));
             Launch();
-            Assert.Contains("Von 2 Auftragsdateien sind 1 fehlerhaft und wurden nicht geladen.", Screen);
+            Assert.Contains("Von 3 Auftragsdateien sind 2 fehlerhaft und wurden nicht geladen.", Screen);
             Press(DialogButtonType.Negative);
             Press(DialogButtonType.Positive);
             Assert.Single(AppHelper.OrderPositions);

@@ -45,15 +45,18 @@ namespace Cysalix.Tests
                 (Id.OrdererNameEditText, "Forstamt Horb"), (Id.OrdererAbbreviationEditText, " FA HO "),
                 (Id.WorkingAreaForestDistrictEditText, "Rohrhalden"), (Id.WorkingAreaSectionEditText, "3c"),
                 (Id.RescuePointIdEditText, "CW7_12"), (Id.RescuePointDescriptionEditText, "Schranke"),
-                (Id.RescuePointLongitudeEditText, "8.7"), (Id.RescuePointLatitudeEditText, "48.4"),
+                (Id.RescuePointLongitudeEditText, "8,7"), (Id.RescuePointLatitudeEditText, "48.4"),
                 (Id.LumberNameEditText, "Kiefer"), (Id.LumberAbbreviationEditText, "Kie"),
                 (Id.BuyerNameEditText, "  "), (Id.BuyerAbbreviationEditText, "SWMA"), (Id.TreetopEditText, "12"),
             };
             foreach (var f in fields) Field(f.Id).Text = f.Text;
             Save();
 
-            Assert.Equal(fields.Select(f => f.Id == Id.RescuePointIdEditText ? "Format: AB12-345" : f.Id == Id.BuyerNameEditText ? "Eingabe fehlt" : null),
+            string longitudeRange = AndroidHost.CurrentActivity.Resources.GetString(Resource.String.validation_outofrange, -180.0, 180.0);
+            Assert.Equal(fields.Select(f => f.Id == Id.RescuePointIdEditText ? "Format: AB12-345" : f.Id == Id.BuyerNameEditText ? "Eingabe fehlt"
+                                            : f.Id == Id.RescuePointLongitudeEditText ? longitudeRange : null),
                          fields.Select(f => Field(f.Id).Error));
+            Assert.Equal("8,7", Field(Id.RescuePointLongitudeEditText).Text);
             Assert.Empty(Directory.GetFiles(DataDir));
 
             AndroidHost.PressBack();
@@ -62,6 +65,7 @@ namespace Cysalix.Tests
             Assert.IsType<OrderPositionEditActivity>(AndroidHost.CurrentActivity);
 
             Field(Id.RescuePointIdEditText).Text = " CW7-12";
+            Field(Id.RescuePointLongitudeEditText).Text = "8.7";
             Field(Id.BuyerNameEditText).Text = "Sägewerk Maier";
             Save();
 

@@ -67,6 +67,10 @@ namespace Cysalix.Tests
             Assert.IsType<QrScannerActivity>(AndroidHost.CurrentActivity);
             Assert.Contains(main.GetString(Resource.String.exception_orderpositiondeserializing), AndroidHost.DumpScreen());
             Assert.Empty(Directory.GetFiles(DataDir, "*.xml"));
+
+            // The camera keeps sending frames of the same code: the error is not shown again.
+            Camera.DeliverPreviewFrames();
+            Assert.Single(AndroidHost.Dialogs);
         }
     }
 }

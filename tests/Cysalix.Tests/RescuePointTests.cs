@@ -26,7 +26,9 @@ namespace Cysalix.Tests
 
         static LocationManager Gps => (LocationManager)Application.Context.GetSystemService(Context.LocationService);
 
-        static Location Fix(double lat, double lon) => new Location("gps") { Latitude = lat, Longitude = lon, Altitude = 480.7, Accuracy = 8.5f };
+        static readonly long FixTime = new DateTimeOffset(2024, 5, 6, 7, 8, 9, TimeSpan.Zero).ToUnixTimeMilliseconds();
+
+        static Location Fix(double lat, double lon) => new Location("gps") { Latitude = lat, Longitude = lon, Altitude = 480.7, Accuracy = 8.5f, Time = FixTime };
 
         static Location Loc(RescuePoint rp) => new Location("gps") { Latitude = rp.Lat, Longitude = rp.Long };
 
@@ -151,6 +153,16 @@ namespace Cysalix.Tests
                                                           .Any(a => ((Java.Interop.ExportAttribute)a).Name == "sendNotification"))
                     .Invoke(listener, new object[] { new Java.Lang.String("GPS fix") });
             Assert.Equal(S(Resource.String.GpsHasFirstFix), AndroidHost.Toasts.Last());
+
+            // The screen-dim wake lock is held only while the map is in front.
+            var wakeLock = (Android.OS.PowerManager.WakeLock)typeof(MapActivity)
+                .GetField("_wakeLock", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(map);
+            map.MoveTaskToBack(true);
+            Assert.False(wakeLock.IsHeld);
+            AndroidHost.ReturnToTask();
+            Assert.True(wakeLock.IsHeld);
+            AndroidHost.PressBack();
+            Assert.False(wakeLock.IsHeld);
         }
 
         [Fact]
@@ -169,9 +181,11 @@ namespace Cysalix.Tests
 
             Assert.Equal(S(Resource.String.UnitMetersDistanceFormat, (int)fix.DistanceTo(Loc(rp))), Text(pilot, Resource.Id.textview_pilot_distance));
             Assert.Equal("8 m", Text(pilot, Resource.Id.textview_pilot_accuracy));
-            AssertNow(Resource.String.UnitTimeLastPositionFix, Text(pilot, Resource.Id.textview_pilot_lastfix));
+            // The time of the fix, also after later sensor events.
+            Assert.Equal(S(Resource.String.UnitTimeLastPositionFix, DateTimeOffset.FromUnixTimeMilliseconds(FixTime).LocalDateTime.ToLongTimeString()),
+                         Text(pilot, Resource.Id.textview_pilot_lastfix));
             Assert.Equal(S(Resource.String.GpsHasFirstFix), AndroidHost.Toasts.Last());
-            float declination = new GeomagneticField(48.6f, 9.08f, 480.7f, 1000).Declination, bearing = fix.BearingTo(Loc(rp));
+            float declination = new GeomagneticField(48.6f, 9.08f, 480.7f, FixTime).Declination, bearing = fix.BearingTo(Loc(rp));
             Assert.Equal(30f, Needle("Magnetic").Direction);
             Assert.Equal(30f + declination, Needle("Geographic").Direction, 3);
             Assert.Equal(30f + declination - bearing, Needle("Pilot").Direction, 3);
@@ -194,6 +208,12 @@ namespace Cysalix.Tests
             Assert.Empty(AndroidHost.Dialogs);
             details.PerformClick();
             Assert.Single(AndroidHost.Dialogs);
+
+            // Location switched off while the pilot is in the background: it resumes without a provider.
+            pilot.MoveTaskToBack(true);
+            Gps.SetTestProviderEnabled("gps", false);
+            AndroidHost.ReturnToTask();
+            Assert.Same(pilot, Current);
         }
 
         [Fact]

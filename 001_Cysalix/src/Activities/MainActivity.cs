@@ -162,7 +162,11 @@ namespace Cysalix.Activities
                         try
                         {
                             OrderPosition orderPosition = OrderPosition.Load(orderFile.AbsolutePath);
-                            orderPositions.Add(orderPosition);
+                            // Load gives null for a name that is no file, e.g. a folder.
+                            if (orderPosition != null)
+                            {
+                                orderPositions.Add(orderPosition);
+                            }
                         }
                         catch (Exception ex)
                         {
@@ -306,10 +310,8 @@ namespace Cysalix.Activities
                     case Resource.Id.optionsmenuitem_Main_Information:
                     return InfoAboutDialog.Show(this);
                     default:
-                    // Unknown items fall through to OnContextItemSelected, not
-                    // OnOptionsItemSelected. Its default result is false, so the item is left
-                    // unhandled.
-                    return base.OnContextItemSelected(item);
+                    // Other items go to the base options handler.
+                    return base.OnOptionsItemSelected(item);
                 }
             }
             catch (Exception ex)

@@ -17,18 +17,27 @@ namespace Cysalix.Dialogs
 	/// </summary>
 	internal sealed class OrderPositionDetailsDialog : Android.Support.V4.App.DialogFragment
 	{
-		private readonly OrderPosition _orderPosition;
+		private OrderPosition _orderPosition;
+
+		/// <summary>
+		/// Lets Android recreate the dialog; the position comes back from the arguments.
+		/// </summary>
+		public OrderPositionDetailsDialog()
+		{
+		}
 
 		public OrderPositionDetailsDialog(OrderPosition orderPosition)
 		{
 			// Rejects null up front so OnCreateDialog can dereference the position without checks.
 			if (orderPosition == null) throw new ArgumentNullException(Member.GetName(() => orderPosition));
-			_orderPosition = orderPosition;
+			Arguments = new Bundle();
+			Arguments.PutString(typeof (OrderPosition).Name, orderPosition.Serialize());
 		}
 
 
 		public override Dialog OnCreateDialog(Bundle savedInstanceState)
 		{
+			_orderPosition = OrderPosition.Deserialize(Arguments.GetString(typeof (OrderPosition).Name));
 			// show custom readonly dialog from layout file
 			View layout = Activity.LayoutInflater.Inflate(Resource.Layout.orderpositiondetails_layout_dialog, null);
 			// WorkingArea, Lumber, SizeGrade, GoodsGrades and Buyer are dereferenced directly, so

@@ -82,9 +82,9 @@ namespace Cysalix.Fragments
         {
             base.OnCreateView(inflater, container, savedInstanceState);
 
-            // attachToRoot is true here, so the inflated layout is added to the container
-            // directly.
-            var view = inflater.Inflate(Resource.Layout.currentuser, container, true);
+            // attachToRoot is false: the fragment manager adds the returned layout to the
+            // container.
+            var view = inflater.Inflate(Resource.Layout.currentuser, container, false);
 
             return view;
         }

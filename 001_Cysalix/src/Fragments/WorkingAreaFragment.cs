@@ -27,8 +27,8 @@ namespace Cysalix.Fragments
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
             base.OnCreateView(inflater, container, savedInstanceState);
-            // Inflated with attachToRoot true, so the view is added to the container.
-            var view = inflater.Inflate(Resource.Layout.fragment_workingarea, container, true);
+            // Inflated with attachToRoot false; the fragment manager adds the view to the container.
+            var view = inflater.Inflate(Resource.Layout.fragment_workingarea, container, false);
             return view;
         }
 

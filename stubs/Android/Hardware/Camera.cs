@@ -43,8 +43,9 @@ namespace Android.Hardware
 
         public void AutoFocus(IAutoFocusCallback cb) => cb?.OnAutoFocus(true, this);
 
-        // Called by SystemServices after an activity's surfaces were created.
-        internal static void DeliverPreviewFrames()
+        // Called by SystemServices after an activity's surfaces were created, and by the caller
+        // for each further frame the running preview takes.
+        public static void DeliverPreviewFrames()
         {
             List<Camera> cameras;
             cameras = Previewing.ToList();

@@ -15,12 +15,14 @@ namespace Android.Locations
             Longitude = l.Longitude;
             Altitude = l.Altitude;
             Accuracy = l.Accuracy;
+            Time = l.Time;
         }
 
         public double Latitude { get; set; }
         public double Longitude { get; set; }
         public double Altitude { get; set; }
         public float Accuracy { get; set; }
+        public long Time { get; set; }
 
         public float DistanceTo(Location dest) => (float)Inverse(this, dest, out _);
 

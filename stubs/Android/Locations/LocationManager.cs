@@ -1,6 +1,7 @@
 // Stand-in for Android's API (Android.Locations.LocationManager, Criteria, ILocationListener and
 // their enums): the gps provider is on; fixes given to Android's test-provider call
-// SetTestProviderLocation reach the listeners registered for that provider.
+// SetTestProviderLocation reach the listeners registered for that provider; a request without a
+// provider is refused, as Android does.
 using System.Collections.Generic;
 using System.Linq;
 using Android.OS;
@@ -54,6 +55,7 @@ namespace Android.Locations
 
         public void RequestLocationUpdates(string provider, long minTime, float minDistance, ILocationListener listener)
         {
+            if (provider == null) throw new System.ArgumentException("invalid provider: null");
             _listeners.Add(new KeyValuePair<string, ILocationListener>(provider, listener));
         }
 

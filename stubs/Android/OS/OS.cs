@@ -1,11 +1,18 @@
-// Stand-in for Android's API (Android.OS: Bundle, AsyncTask, Build, Environment): AsyncTask runs its
-// steps in order on Execute; external storage is the host's device folder.
+// Stand-in for Android's API (Android.OS: Bundle, AsyncTask, Build, Environment): a Bundle keeps
+// strings; AsyncTask runs its steps in order on Execute; external storage is the host's device folder.
 using System;
 using Android.App;
 
 namespace Android.OS
 {
-    public partial class Bundle : Java.Lang.Object { }
+    public partial class Bundle : Java.Lang.Object
+    {
+        readonly System.Collections.Generic.Dictionary<string, string> _strings = new System.Collections.Generic.Dictionary<string, string>();
+
+        public void PutString(string key, string value) => _strings[key] = value;
+
+        public string GetString(string key) => _strings.TryGetValue(key, out var value) ? value : null;
+    }
 
     public abstract partial class AsyncTask : Java.Lang.Object
     {

@@ -19,6 +19,8 @@ namespace Android.OS
 
             internal WakeLock(string tag) { _tag = tag; }
 
+            public bool IsHeld => _count > 0;
+
             public void Acquire() => _count++;
 
             public void Release()

@@ -98,9 +98,14 @@ namespace Cysalix.Activities.Emergency
         protected override void OnResume()
         {
             base.OnResume();
-            // Acquired on every resume but released only on back. A pause followed by another
-            // resume therefore acquires the lock twice.
+            // Acquired on every resume and released on every pause, so the two stay balanced.
             _wakeLock.Acquire();
+        }
+
+        protected override void OnPause()
+        {
+            base.OnPause();
+            _wakeLock.Release();
         }
 
         public override void OnBackPressed()
@@ -115,8 +120,6 @@ namespace Cysalix.Activities.Emergency
             {
                 AppHelper.Log.Error(ex.Message);
             }
-
-            _wakeLock.Release();
 
             base.OnBackPressed();
         }

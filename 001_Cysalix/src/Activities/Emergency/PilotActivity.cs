@@ -95,7 +95,11 @@ namespace Cysalix.Activities.Emergency
 
             string bestProvider = _locationManager.GetBestProvider(GpsCriteria, true);
             // Updates at most every 500 ms and only after the position has moved at least 1 m.
-            _locationManager.RequestLocationUpdates(bestProvider, 500, 1, this);
+            // With every provider switched off there is none to ask.
+            if (bestProvider != null)
+            {
+                _locationManager.RequestLocationUpdates(bestProvider, 500, 1, this);
+            }
 
             _sensorManager.RegisterListener(this, _sensorOrientation, SensorDelay.Normal);
             _sensorManager.RegisterListener(this, _sensorAccelerometer, SensorDelay.Normal);
@@ -147,7 +151,7 @@ namespace Cysalix.Activities.Emergency
                 // from.
                 lock (_currentLocation)
                 {
-                    string timeString = DateTime.Now.ToLongTimeString();
+                    string timeString = DateTimeOffset.FromUnixTimeMilliseconds(_currentLocation.Time).LocalDateTime.ToLongTimeString();
                     _lastGpsUpdateTimeTextView.Text = Resources.GetString(Resource.String.UnitTimeLastPositionFix,
                                                                           timeString);
                     _distanceTextView.Text = Resources.GetString(Resource.String.UnitMetersDistanceFormat,
@@ -294,12 +298,11 @@ namespace Cysalix.Activities.Emergency
 
             lock (_currentLocation)
             {
-                // The last argument is the time in milliseconds since the epoch. 1000 places it at
-                // 1970, so the declination comes from the field model at that time, not the
-                // current one.
+                // The last argument is the time in milliseconds since the epoch; the fix's own time
+                // picks the field model in force now.
                 var geomagneticField =
                     new GeomagneticField((float)_currentLocation.Latitude, (float)_currentLocation.Longitude,
-                                         (float)_currentLocation.Altitude, 1000);
+                                         (float)_currentLocation.Altitude, _currentLocation.Time);
                 _declination = geomagneticField.Declination;
 
                 Location location2 = _rescuePoint.GetGpsLocation();

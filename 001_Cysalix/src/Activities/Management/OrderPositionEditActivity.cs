@@ -120,10 +120,10 @@ namespace Cysalix.Activities.Management
       }
       catch (Exception e)
       {
-        // Errors while loading are only logged and toasted; the screen stays open and may be
-        // partly filled.
+        // Errors while loading are logged and toasted, and the screen closes without a result.
         AppHelper.Log.Error(e.Message);
         Toast.MakeText(this, e.Message, ToastLength.Short).Show();
+        Finish();
       }
     }
 
@@ -180,13 +180,20 @@ namespace Cysalix.Activities.Management
       var parsingIsSuccesfull = double.TryParse(editText.Text, NumberStyles.AllowDecimalPoint
         | NumberStyles.AllowLeadingSign, CultureInfo.InvariantCulture, out validatedValue);
 
+      // Text that is given but does not parse is no value in the range.
+      if (!parsingIsSuccesfull && !string.IsNullOrWhiteSpace(editText.Text))
+      {
+        editText.Error = Resources.GetString(Resource.String.validation_outofrange, new Java.Lang.Object[] { minValue, maxValue });
+        return false;
+      }
+
       // if parsing of the value is not succesfull (Text = string.Empty)
       // we will set the Text property implicitly to 0.
       if (!parsingIsSuccesfull)
         editText.Text = default(double).ToString("0.00000", CultureInfo.InvariantCulture);
 
-      // A failed parse leaves the value at 0, which is inside both coordinate ranges, so an empty
-      // field passes and is stored as 0.
+      // An empty field leaves the value at 0, which is inside both coordinate ranges, so it
+      // passes and is stored as 0.
       if (validatedValue < minValue || validatedValue > maxValue)
       {
         editText.Error = Resources.GetString(Resource.String.validation_outofrange, new Java.Lang.Object[] { minValue, maxValue });

@@ -136,6 +136,7 @@ namespace Cysalix.Activities.Management
 
     private QrScanner scanner;
     private OrderPosition _scannedOrderPosition;
+    private string _failedText;
 
     protected override void OnCreate(Bundle bundle)
     {
@@ -145,13 +146,14 @@ namespace Cysalix.Activities.Management
     }
 
     /// <summary>
-    /// Frames keep arriving after a hit, so only the first successfully parsed scan is acted on.
+    /// Frames keep arriving after a hit, so only the first successfully parsed scan is acted on. A
+    /// code that failed is reported once and not tried again, while another code still can be.
     /// </summary>
     public virtual void OnQrScan(global::com.google.zxing.Result result)
     {
       try
       {
-        if (_scannedOrderPosition == null)
+        if (_scannedOrderPosition == null && result.Text != _failedText)
         {
           _scannedOrderPosition = OrderPosition.Deserialize(result.Text);
           // The scanned order is saved as an emptied copy, marked as scanned and stamped as sent;
@@ -168,6 +170,8 @@ namespace Cysalix.Activities.Management
       }
       catch
       {
+        _scannedOrderPosition = null;
+        _failedText = result.Text;
         this.ShowDangerDialog(Resource.String.error, Resource.String.exception_orderpositiondeserializing);
       }
     }

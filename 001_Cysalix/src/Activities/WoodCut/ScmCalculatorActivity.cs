@@ -373,7 +373,7 @@ namespace Cysalix.Activities.WoodCut {
             var lengths = GetFilters(SizeGradesLinearLayout);
 
             // Bounds are inclusive. With 150 to 400, inputs of length 150 and 400 are both kept.
-            if (_lengthFrom > 10 || _lengthTo < 3990) {
+            if (_lengthFrom > 0 || _lengthTo < 3990) {
                 var list = new List<Input>();
                 // Filter all inputs.
                 foreach (var input in inputs) {

@@ -19,8 +19,8 @@ namespace Cysalix.Fragments.Emergency
         private Contact _contact = new Contact();
 
         /// <summary>
-        /// The parameterless constructor lets Android recreate the fragment; NewInstance sets the
-        /// contact.
+        /// The parameterless constructor lets Android recreate the fragment; NewInstance puts the
+        /// contact in the arguments, which Android hands to the recreated fragment.
         /// </summary>
         public ContactFragment()
         {}
@@ -32,9 +32,8 @@ namespace Cysalix.Fragments.Emergency
                 throw new ArgumentNullException(Member.GetName(() => contact));
             }
 
-            // The contact lives in a field, not in the arguments bundle, so a fragment recreated
-            // by the system shows an empty Contact.
-            var fragment = new ContactFragment { _contact = contact };
+            var fragment = new ContactFragment { Arguments = new Bundle() };
+            fragment.Arguments.PutString(typeof (Contact).Name, contact.Serialize());
             return fragment;
         }
 
@@ -59,6 +58,7 @@ namespace Cysalix.Fragments.Emergency
         {
             base.OnCreateView(inflater, container, savedInstanceState);
 
+            _contact = Contact.Deserialize(Arguments.GetString(typeof (Contact).Name));
             var fragmentView = (LinearLayout)inflater.Inflate(Resource.Layout.emergency_contact, null, false);
 
             var contactName = fragmentView.FindViewById<TextView>(Resource.Id.contactname);

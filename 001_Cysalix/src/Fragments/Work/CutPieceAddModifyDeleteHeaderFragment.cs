@@ -35,7 +35,7 @@ namespace Cysalix.Fragments.Work
         {
             base.OnCreateView(inflater, container, savedInstanceState);
 
-            var view = inflater.Inflate(Resource.Layout.cutpiece_addmodifydelete_header, container, true);
+            var view = inflater.Inflate(Resource.Layout.cutpiece_addmodifydelete_header, container, false);
 
             return view;
         }

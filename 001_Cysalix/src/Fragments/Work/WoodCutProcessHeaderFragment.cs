@@ -28,7 +28,7 @@ namespace Cysalix.Fragments.Work
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
             base.OnCreateView(inflater, container, savedInstanceState);
-            var view = inflater.Inflate(Resource.Layout.fragment_woodcutprocess_header, container, true);
+            var view = inflater.Inflate(Resource.Layout.fragment_woodcutprocess_header, container, false);
             return view;
         }
 

@@ -62,7 +62,7 @@ namespace Cysalix.Fragments.Work
         {
             base.OnCreateView(inflater, container, savedInstanceState);
 
-            View view = inflater.Inflate(Resource.Layout.wizard_fragment_goods_grade, container, attachToRoot: true);
+            View view = inflater.Inflate(Resource.Layout.wizard_fragment_goods_grade, container, attachToRoot: false);
 
             return view;
         }

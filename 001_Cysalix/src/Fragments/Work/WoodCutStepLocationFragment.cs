@@ -170,7 +170,7 @@ namespace Cysalix.Fragments.Work
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
             base.OnCreateView(inflater, container, savedInstanceState);
-            var view = inflater.Inflate(Resource.Layout.fragment_step_wood_cut_location, container, true);
+            var view = inflater.Inflate(Resource.Layout.fragment_step_wood_cut_location, container, false);
             return view;
         }
 

@@ -25,7 +25,7 @@ namespace Cysalix.Fragments.Work
         {
             base.OnCreateView(inflater, container, savedInstanceState);
 
-            View view = inflater.Inflate(Resource.Layout.wizard_fragment_measures, container, attachToRoot: true);
+            View view = inflater.Inflate(Resource.Layout.wizard_fragment_measures, container, attachToRoot: false);
 
             return view;
         }

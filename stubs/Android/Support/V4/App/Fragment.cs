@@ -26,6 +26,8 @@ namespace Android.Support.V4.App
 
         public string Tag { get; internal set; }
 
+        public Bundle Arguments { get; set; }
+
         public Resources Resources => Activity.Resources;
 
         public virtual void OnCreate(Bundle savedInstanceState) { }
