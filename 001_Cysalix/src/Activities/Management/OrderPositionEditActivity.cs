@@ -180,21 +180,15 @@ namespace Cysalix.Activities.Management
       var parsingIsSuccesfull = double.TryParse(editText.Text, NumberStyles.AllowDecimalPoint
         | NumberStyles.AllowLeadingSign, CultureInfo.InvariantCulture, out validatedValue);
 
-      // Text that is given but does not parse is no value in the range.
-      if (!parsingIsSuccesfull && !string.IsNullOrWhiteSpace(editText.Text))
-      {
-        editText.Error = Resources.GetString(Resource.String.validation_outofrange, new Java.Lang.Object[] { minValue, maxValue });
-        return false;
-      }
-
       // if parsing of the value is not succesfull (Text = string.Empty)
       // we will set the Text property implicitly to 0.
-      if (!parsingIsSuccesfull)
+      var isEmpty = string.IsNullOrWhiteSpace(editText.Text);
+      if (!parsingIsSuccesfull && isEmpty)
         editText.Text = default(double).ToString("0.00000", CultureInfo.InvariantCulture);
 
       // An empty field leaves the value at 0, which is inside both coordinate ranges, so it
-      // passes and is stored as 0.
-      if (validatedValue < minValue || validatedValue > maxValue)
+      // passes and is stored as 0; other text that does not parse is out of range.
+      if (!parsingIsSuccesfull && !isEmpty || validatedValue < minValue || validatedValue > maxValue)
       {
         editText.Error = Resources.GetString(Resource.String.validation_outofrange, new Java.Lang.Object[] { minValue, maxValue });
         return false;

@@ -16,7 +16,7 @@ namespace Cysalix.Fragments.Emergency
     internal sealed class ContactFragment : Fragment
     {
         private readonly Dictionary<Button, Phone> _buttonPhoneNumberMappings = new Dictionary<Button, Phone>();
-        private Contact _contact = new Contact();
+        private Contact _contact;
 
         /// <summary>
         /// The parameterless constructor lets Android recreate the fragment; NewInstance puts the
