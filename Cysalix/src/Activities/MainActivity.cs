@@ -213,7 +213,7 @@ namespace Cysalix.Activities
             // runs in the pool, this check may see the flag from the previous resume.
             if (AppHelper.DataReadable)
             {
-                DoMaxPool.Default.Do(((object) AppHelper.OrderPositions).GetType(), task, 1);
+                DoMaxPool.Default.Do(AppHelper.OrderPositions.GetType(), task, 1);
             }
         }
 

@@ -62,7 +62,7 @@ namespace Cysalix.Activities.Emergency {
                             }
                             else {
                                 Toast.MakeText(this, Resource.String.GpsHasToBeActivated, ToastLength.Long).Show();
-                                intent = new Intent("android.settings.LOCATION_SOURCE_SETTINGS");
+                                intent = new Intent(Android.Provider.Settings.ActionLocationSourceSettings);
                             }
 
                             StartActivity(intent);
@@ -85,7 +85,7 @@ namespace Cysalix.Activities.Emergency {
                             }
                             else if (!AppHelper.IsGpsActivated) {
                                 Toast.MakeText(this, Resource.String.GpsHasToBeActivated, ToastLength.Long).Show();
-                                var intent = new Intent("android.settings.LOCATION_SOURCE_SETTINGS");
+                                var intent = new Intent(Android.Provider.Settings.ActionLocationSourceSettings);
                                 StartActivity(intent);
                             }
                             else {

@@ -237,7 +237,7 @@ namespace Cysalix.Activities.Emergency
                 FindViewById<TextView>(Resource.Id.textview_pilot_rp).Text = _rescuePoint.ToFormattedIdDescriptionString();
                 FindViewById<TextView>(Resource.Id.textview_pilot_coordinates).Text =
                     Resources.GetString(Resource.String.UnitDecimalCoordinates,
-                                        (double)_rescuePoint.Lat, (double)_rescuePoint.Long);
+                                        _rescuePoint.Lat, _rescuePoint.Long);
 
                 var powerManager = (Android.OS.PowerManager)GetSystemService(PowerService);
                 // A screen-dim lock keeps the screen on while someone walks with the compass open.
@@ -260,7 +260,7 @@ namespace Cysalix.Activities.Emergency
                 _navigationDetailsDialog = new NavigationDetailsDialog();
 
                 Button btnSatellites = FindViewById<Button>(Resource.Id.button_Pilot_Satellites);
-                btnSatellites.Click += (param0, param1) =>
+                btnSatellites.Click += (s, ea) =>
                     {
                         // Dialog is null while the fragment is not shown, so a second tap does not
                         // stack another instance.
@@ -305,13 +305,12 @@ namespace Cysalix.Activities.Emergency
                                          (float)_currentLocation.Altitude, _currentLocation.Time);
                 _declination = geomagneticField.Declination;
 
-                Location location2 = _rescuePoint.GetGpsLocation();
+                Location rescuePointLocation = _rescuePoint.GetGpsLocation();
                 // Initial bearing in degrees east of true north, in the range -180..180.
-                _bearing = _currentLocation.BearingTo(location2);
+                _bearing = _currentLocation.BearingTo(rescuePointLocation);
 
                 // Truncated to whole metres. For example, 123.9 m shows as 123.
-                double distance = (int)_currentLocation.DistanceTo(location2);
-                _rescuePoint.CoarseDistance = (int) distance;
+                _rescuePoint.CoarseDistance = (int)_currentLocation.DistanceTo(rescuePointLocation);
                 if (_sensorOrientation == null)
                 {
                     _multiCompassView.DirectionDelta = -_declination;

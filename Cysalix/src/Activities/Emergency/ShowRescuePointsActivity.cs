@@ -231,8 +231,8 @@ namespace Cysalix.Activities.Emergency
                     if (!rp.HasValidGeoCoordinates)
                         continue;
 
-                    var location2 = rp.GetGpsLocation();
-                    double distance = location.DistanceTo(location2);
+                    var rescuePointLocation = rp.GetGpsLocation();
+                    double distance = location.DistanceTo(rescuePointLocation);
                     rp.CoarseDistance = (int) distance;
                 }
 

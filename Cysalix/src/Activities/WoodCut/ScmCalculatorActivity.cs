@@ -48,7 +48,7 @@ namespace Cysalix.Activities.WoodCut {
         /// <summary>
         /// Lengths are kept in hundredths of a meter. This default of 3990 is shown as 39.9 m.
         /// </summary>
-        int _lengthTo = 3990;
+        int _lengthTo = NumberInput0To39_9Step0_1Dialog.MaxValue;
         bool _isLengthValid = true; // Initially valid because _lengthFrom and _lengthTo are same.
 
 
@@ -275,8 +275,8 @@ namespace Cysalix.Activities.WoodCut {
                 var list = new List<Input>();
                 // Filter all inputs.
                 foreach (var input in inputs) {
-                    var orderNumber = input.OwnerCutPiece.OwnerOrderPosition.Orderer.ToString();
-                    if (orderers.Contains(orderNumber)) {
+                    var orderer = input.OwnerCutPiece.OwnerOrderPosition.Orderer.ToString();
+                    if (orderers.Contains(orderer)) {
                         list.Add(input);
                     }
                 }
@@ -295,8 +295,8 @@ namespace Cysalix.Activities.WoodCut {
                 var list = new List<Input>();
                 // Filter all inputs.
                 foreach (var input in inputs) {
-                    var orderNumber = input.OwnerCutPiece.OwnerOrderPosition.Buyer.ToString();
-                    if (buyers.Contains(orderNumber)) {
+                    var buyer = input.OwnerCutPiece.OwnerOrderPosition.Buyer.ToString();
+                    if (buyers.Contains(buyer)) {
                         list.Add(input);
                     }
                 }
@@ -315,8 +315,8 @@ namespace Cysalix.Activities.WoodCut {
                 var list = new List<Input>();
                 // Filter all inputs.
                 foreach (var input in inputs) {
-                    var orderNumber = input.OwnerCutPiece.OwnerOrderPosition.Lumber.ToString();
-                    if (lumbers.Contains(orderNumber)) {
+                    var lumber = input.OwnerCutPiece.OwnerOrderPosition.Lumber.ToString();
+                    if (lumbers.Contains(lumber)) {
                         list.Add(input);
                     }
                 }
@@ -335,8 +335,8 @@ namespace Cysalix.Activities.WoodCut {
                 var list = new List<Input>();
                 // Filter all inputs.
                 foreach (var input in inputs) {
-                    var orderNumber = input.GoodsGrade.ToString();
-                    if (goodsGrades.Contains(orderNumber)) {
+                    var goodsGrade = input.GoodsGrade.ToString();
+                    if (goodsGrades.Contains(goodsGrade)) {
                         list.Add(input);
                     }
                 }
@@ -355,8 +355,8 @@ namespace Cysalix.Activities.WoodCut {
                 var list = new List<Input>();
                 // Filter all inputs.
                 foreach (var input in inputs) {
-                    var orderNumber = input.OwnerCutPiece.OwnerOrderPosition.SizeGrade.ToString();
-                    if (sizeGrades.Contains(orderNumber)) {
+                    var sizeGrade = input.OwnerCutPiece.OwnerOrderPosition.SizeGrade.ToString();
+                    if (sizeGrades.Contains(sizeGrade)) {
                         list.Add(input);
                     }
                 }
@@ -370,10 +370,8 @@ namespace Cysalix.Activities.WoodCut {
 
 
         IEnumerable<Input> FilterLengths(IEnumerable<Input> inputs) {
-            var lengths = GetFilters(SizeGradesLinearLayout);
-
             // Bounds are inclusive. With 150 to 400, inputs of length 150 and 400 are both kept.
-            if (_lengthFrom > 0 || _lengthTo < 3990) {
+            if (_lengthFrom > 0 || _lengthTo < NumberInput0To39_9Step0_1Dialog.MaxValue) {
                 var list = new List<Input>();
                 // Filter all inputs.
                 foreach (var input in inputs) {

@@ -175,9 +175,9 @@ namespace Cysalix.Activities.Work
 						ToastLength.Short)
 						.Show();
 
-					this._enableLoop = data.GetBooleanExtra("Loop", false);
+					this._enableLoop = data.GetBooleanExtra(WoodCutWizardActivity.Loop, false);
 					// IncludeData is ignored unless Loop is also set.
-					this._includeDataOfLastInput = data.GetBooleanExtra("IncludeData", false) && this._enableLoop;
+					this._includeDataOfLastInput = data.GetBooleanExtra(WoodCutWizardActivity.IncludeData, false) && this._enableLoop;
 
 					// Starts the next input for the same position without returning to the list.
 					if (this._enableLoop == true)
@@ -295,8 +295,8 @@ namespace Cysalix.Activities.Work
 				.PutExtra(typeof(OrderPosition).Name, this._selectedOrderPosition.Serialize())
 				.PutExtra(typeof(CutPiece).Name, this._selectedCutPiece.Serialize())
 				.PutExtra(typeof(Input).Name, newInput.Serialize())
-				.PutExtra("Loop", this._enableLoop)
-				.PutExtra("IncludeData", this._includeDataOfLastInput);
+				.PutExtra(WoodCutWizardActivity.Loop, this._enableLoop)
+				.PutExtra(WoodCutWizardActivity.IncludeData, this._includeDataOfLastInput);
 
 			this.StartActivityForResult(intent, default(int));
 		}

@@ -6,6 +6,7 @@ using Android.OS;
 using Android.Support.V4.App;
 using Android.Views;
 using Android.Widget;
+using Cysalix.Activities.Work;
 using Cysalix.Dialogs;
 using Cysalix.Data.Extensions;
 using Cysalix.Properties;
@@ -160,13 +161,13 @@ namespace Cysalix.Fragments.Work
                     IncludeDataCheckBox.Visibility = LoopCheckBox.Checked ? ViewStates.Visible : ViewStates.Gone;
                     // The loop choices are kept as extras on the activity intent so they outlast
                     // this fragment and are read back below.
-                    Activity.Intent.PutExtra("Loop", LoopCheckBox.Checked);
+                    Activity.Intent.PutExtra(WoodCutWizardActivity.Loop, LoopCheckBox.Checked);
                 };
-                IncludeDataCheckBox.CheckedChange += delegate { Activity.Intent.PutExtra("IncludeData", IncludeDataCheckBox.Checked); };
+                IncludeDataCheckBox.CheckedChange += delegate { Activity.Intent.PutExtra(WoodCutWizardActivity.IncludeData, IncludeDataCheckBox.Checked); };
                 // Handlers are attached first, so restoring Loop also sets the visibility of the
                 // include-data box.
-                LoopCheckBox.Checked = Activity.Intent.GetBooleanExtra("Loop", false);
-                IncludeDataCheckBox.Checked = Activity.Intent.GetBooleanExtra("IncludeData", false);
+                LoopCheckBox.Checked = Activity.Intent.GetBooleanExtra(WoodCutWizardActivity.Loop, false);
+                IncludeDataCheckBox.Checked = Activity.Intent.GetBooleanExtra(WoodCutWizardActivity.IncludeData, false);
             }
             else
             {
