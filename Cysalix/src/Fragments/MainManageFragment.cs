@@ -90,7 +90,7 @@ namespace Cysalix.Fragments
                                 var downloadEmailsTask = new DownloadEmailsTask(Activity, emailRetriever);
 
                                 downloadEmailsTask.PostExecuted +=
-                                    (a, f) =>
+                                    (s2, ea2) =>
                                         {
                                             try
                                             {

@@ -11,11 +11,11 @@ namespace Cysalix.Tasks
     /// </summary>
     internal class DownloadEmailsTask: AsyncProgressDialogTask<int, object, EmailResult[]>
     {
-        private readonly EmailRetriever _email;
+        private readonly EmailRetriever _emailRetriever;
 
         public DownloadEmailsTask(
             Activity activity, 
-            EmailRetriever email)
+            EmailRetriever emailRetriever)
             :base(activity)
         {
             Dialog.SetIcon(Resource.Drawable.icon);
@@ -23,7 +23,7 @@ namespace Cysalix.Tasks
             Dialog.SetMessage(activity.Resources.GetString(Resource.String.EmailsDownloadingAndParsing));
             Dialog.SetProgressStyle(ProgressDialogStyle.Horizontal);
 
-            _email = email;
+            _emailRetriever = emailRetriever;
         }
 
         protected override EmailResult[] RunInBackground(params int[] messageNumbers)
@@ -34,7 +34,7 @@ namespace Cysalix.Tasks
             var mailResults = new List<EmailResult>();
             foreach (var messageNumber in messageNumbers)
             {
-                var mailResult = _email.Retrieve(messageNumber);
+                var mailResult = _emailRetriever.Retrieve(messageNumber);
                 mailResults.Add(mailResult);
                 // Called after every message, so the bar advances once per retrieved e-mail.
                 PublishProgress();

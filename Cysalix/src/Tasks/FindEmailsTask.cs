@@ -11,11 +11,11 @@ namespace Cysalix.Tasks
     /// </summary>
     internal class FindEmailsTask : AsyncProgressDialogTask<object, object, int[]>
     {
-        private readonly EmailRetriever _email;
+        private readonly EmailRetriever _emailRetriever;
 
         public FindEmailsTask(
             Activity activity, 
-            EmailRetriever email)
+            EmailRetriever emailRetriever)
             :base(activity)
         {
             Dialog.SetIcon(Resource.Drawable.icon);
@@ -26,7 +26,7 @@ namespace Cysalix.Tasks
             // Spinner style, because the length of the lookup is not known in advance.
             Dialog.SetProgressStyle(ProgressDialogStyle.Spinner);
 
-            _email = email;
+            _emailRetriever = emailRetriever;
         }
 
         /// <summary>
@@ -34,7 +34,7 @@ namespace Cysalix.Tasks
         /// </summary>
         protected override int[] RunInBackground(params object[] notUsed)
         {
-            return _email.GetValidMessageNumbers();
+            return _emailRetriever.GetValidMessageNumbers();
         }
     }
 }

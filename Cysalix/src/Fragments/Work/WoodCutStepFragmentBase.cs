@@ -21,9 +21,9 @@ namespace Cysalix.Fragments.Work
 
         public Input Input { get; private set; }
 
-        public override void OnViewCreated(View p0, Bundle p1)
+        public override void OnViewCreated(View view, Bundle savedInstanceState)
         {
-            base.OnViewCreated(p0, p1);
+            base.OnViewCreated(view, savedInstanceState);
             // Every step starts hidden; the footer makes only the current step visible.
             this.View.Visibility = ViewStates.Gone;
         }

@@ -51,9 +51,9 @@ namespace Cysalix.Fragments.Work
         {
             get
             {
-                // The piece number must lie in 0 to 999999999, the largest nine-digit value, and a
+                // The piece number must lie in 0 to MAX_NUMBER, the largest nine-digit value, and a
                 // valid goods grade must be chosen.
-                return Input.Number >= 0 && Input.Number <= 999999999
+                return Input.Number >= 0 && Input.Number <= AppHelper.MAX_NUMBER
                     && Input.GoodsGrade != null && Input.GoodsGrade.IsValid;
             }
         }

@@ -206,7 +206,7 @@ namespace Cysalix.Fragments.Work
             // unset colour.
             this._locationNotSetTextColor = new Color(this.LocationTextView.CurrentTextColor);
             this._locationSetTextColor = this.Resources.GetColor(Resource.Color.text_foreground_active);
-            this._locationManager = (LocationManager)this.Activity.GetSystemService("location");
+            this._locationManager = (LocationManager)this.Activity.GetSystemService(Context.LocationService);
 
             // Restores and shows coordinates saved earlier in the input.
             if (this.Input.HasValidGeoCoordinates)

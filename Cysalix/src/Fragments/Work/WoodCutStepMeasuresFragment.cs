@@ -140,8 +140,8 @@ namespace Cysalix.Fragments.Work
             TreetopTextView.Text = Resources.GetString(Resource.String.input_screen_treetop, orderPosition.Treetop);
             // Min and max are stored in centimeters and shown in meters, e.g. 250 becomes 2.5.
             MinMaxTextView.Text = Resources.GetString(Resource.String.input_screen_min_max,
-                                                      (double)ValueConverter.CentimeterToMeter(orderPosition.Min),
-                                                      (double)ValueConverter.CentimeterToMeter(orderPosition.Max));
+                                                      ValueConverter.CentimeterToMeter(orderPosition.Min),
+                                                      ValueConverter.CentimeterToMeter(orderPosition.Max));
             // Tolerance reuses the treetop format string.
             ToleranceTextView.Text = Resources.GetString(Resource.String.input_screen_treetop, orderPosition.Tolerance);
             SizeGradeTextView.Text = orderPosition.SizeGrade.ToFormattedAbbreviationFromToString();
@@ -183,7 +183,7 @@ namespace Cysalix.Fragments.Work
         }
         private void SetLengthButtonText(Data.Input input)
         {
-            LengthButton.Text = Resources.GetString(Resource.String.input_screen_length, (double)input.LengthInMeter);
+            LengthButton.Text = Resources.GetString(Resource.String.input_screen_length, input.LengthInMeter);
 
             // A null drawable clears the error background when the length is valid.
             Drawable drawable = input.HasValidLength ? null : Resources.GetDrawable(Resource.Drawable.input_error_background);
@@ -249,7 +249,7 @@ namespace Cysalix.Fragments.Work
         {
             // Only the positive button stores the value; cancel and other buttons fall through
             // with no effect.
-            switch ((int)e.Which)
+            switch (e.Which)
             {
                 case (int)DialogButtonType.Positive:
                 {
@@ -273,7 +273,7 @@ namespace Cysalix.Fragments.Work
         }
         private void LengthOkCancelClicked(object sender, DialogClickEventArgs e)
         {
-            switch ((int)e.Which)
+            switch (e.Which)
             {
                 case (int)DialogButtonType.Positive:
                     {
@@ -294,7 +294,7 @@ namespace Cysalix.Fragments.Work
         }
         private void DiameterOkCancelClicked(object sender, DialogClickEventArgs e)
         {
-            switch ((int)e.Which)
+            switch (e.Which)
             {
                 case (int)DialogButtonType.Positive:
                     {
