@@ -11,8 +11,8 @@ namespace Cysalix.Data.Extensions {
         public static string ToStringByResources( this IEnumerable<GoodsGrade> goodsGrades ) {
             // The separator comes from resources; an empty sequence yields an empty string.
             var separator = Res.GetString( Resource.String.dotted_eicrclesep );
-            var wares = goodsGrades.Select( h => h.Abbreviation ).ToArray();
-            return string.Join( separator, wares );
+            var abbreviations = goodsGrades.Select( h => h.Abbreviation ).ToArray();
+            return string.Join( separator, abbreviations );
         }
     }
 }

@@ -13,7 +13,6 @@ namespace Cysalix.Data.Extensions {
         }
 
         public static string ToFormattedGoodGradeSizeGradeString( this Input input ) {
-            var orderPosition = input.OwnerCutPiece.OwnerOrderPosition;
             return Res.GetString( Resource.String.goodgrade_sizegrade_from, input.GoodsGrade.Abbreviation, input.OwnerCutPiece.OwnerOrderPosition.SizeGrade.Abbreviation );
         }
 

@@ -21,11 +21,11 @@ namespace Cysalix.Data.Extensions
         }
 
         public static string ToFormattedFixValuesString(this OrderPosition orderPosition) {
-            var format = Res.GetString(Resource.String.Seperator);
+            var separator = Res.GetString(Resource.String.Seperator);
             // Fix values are stored in centimetres and shown in metres, joined by the localized
             // separator.
             var values = orderPosition.FixValues.Select(f => Res.GetString(Resource.String.FixValueMeter, ValueConverter.CentimeterToMeter(f.Value))).ToArray();
-            var valueString = string.Join(format, values);
+            var valueString = string.Join(separator, values);
             return Res.GetString(Resource.String.ItemAsString_Fix, valueString);
         }
 
