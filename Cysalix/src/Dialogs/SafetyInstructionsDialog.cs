@@ -89,8 +89,8 @@ namespace Cysalix.Dialogs
 			// Without device info or an accepted license nothing is shown and no error is raised.
 			if (AppHelper.DeviceInfo == null || !AppHelper.Settings.IsLicenseAccepted) return;
 
-			var asid = new SafetyInstructionsDialog(editMode);
-			asid.Show(manager, typeof(SafetyInstructionsDialog).Name);
+			var dialog = new SafetyInstructionsDialog(editMode);
+			dialog.Show(manager, typeof(SafetyInstructionsDialog).Name);
 		}
 	}
 }

@@ -17,16 +17,16 @@ namespace Cysalix.ViewGroupDecorators
                   10, 
                   digitChangedHandler)
         {
-            _b[0] = View.FindViewById<Button>(Resource.Id.button0);
-            _b[1] = View.FindViewById<Button>(Resource.Id.button1);
-            _b[2] = View.FindViewById<Button>(Resource.Id.button2);
-            _b[3] = View.FindViewById<Button>(Resource.Id.button3);
-            _b[4] = View.FindViewById<Button>(Resource.Id.button4);
-            _b[5] = View.FindViewById<Button>(Resource.Id.button5);
-            _b[6] = View.FindViewById<Button>(Resource.Id.button6);
-            _b[7] = View.FindViewById<Button>(Resource.Id.button7);
-            _b[8] = View.FindViewById<Button>(Resource.Id.button8);
-            _b[9] = View.FindViewById<Button>(Resource.Id.button9);
+            _buttons[0] = View.FindViewById<Button>(Resource.Id.button0);
+            _buttons[1] = View.FindViewById<Button>(Resource.Id.button1);
+            _buttons[2] = View.FindViewById<Button>(Resource.Id.button2);
+            _buttons[3] = View.FindViewById<Button>(Resource.Id.button3);
+            _buttons[4] = View.FindViewById<Button>(Resource.Id.button4);
+            _buttons[5] = View.FindViewById<Button>(Resource.Id.button5);
+            _buttons[6] = View.FindViewById<Button>(Resource.Id.button6);
+            _buttons[7] = View.FindViewById<Button>(Resource.Id.button7);
+            _buttons[8] = View.FindViewById<Button>(Resource.Id.button8);
+            _buttons[9] = View.FindViewById<Button>(Resource.Id.button9);
 
             InitializeButtons();
         }
@@ -64,9 +64,9 @@ namespace Cysalix.ViewGroupDecorators
         protected override void SelectButton()
         {
             // Index equals the digit; the clamping in the setter keeps it within 0 to 9.
-            var selected = _b[Digit];
+            var selected = _buttons[Digit];
 
-            foreach (var button in _b)
+            foreach (var button in _buttons)
             {
                 if (button != selected)
                 {

@@ -17,10 +17,10 @@ namespace Cysalix.ViewGroupDecorators
                   4, 
                   digitChangedHandler)
         {
-            _b[0] = View.FindViewById<Button>(Resource.Id.button0);
-            _b[1] = View.FindViewById<Button>(Resource.Id.button1);
-            _b[2] = View.FindViewById<Button>(Resource.Id.button2);
-            _b[3] = View.FindViewById<Button>(Resource.Id.button3);
+            _buttons[0] = View.FindViewById<Button>(Resource.Id.button0);
+            _buttons[1] = View.FindViewById<Button>(Resource.Id.button1);
+            _buttons[2] = View.FindViewById<Button>(Resource.Id.button2);
+            _buttons[3] = View.FindViewById<Button>(Resource.Id.button3);
 
             InitializeButtons();
         }
@@ -56,9 +56,9 @@ namespace Cysalix.ViewGroupDecorators
         protected override void SelectButton()
         {
             // Index equals the digit; the clamping in the setter keeps it within 0 to 3.
-            var selected = _b[Digit];
+            var selected = _buttons[Digit];
 
-            foreach (var button in _b)
+            foreach (var button in _buttons)
             {
                 if (button != selected)
                 {

@@ -17,9 +17,9 @@ namespace Cysalix.ViewGroupDecorators
                   2, 
                   digitChangedHandler)
         {
-            _b[0] = View.FindViewById<Button>(Resource.Id.button0);
+            _buttons[0] = View.FindViewById<Button>(Resource.Id.button0);
             // Slot 1 holds the 5 button, so digit and index differ here.
-            _b[1] = View.FindViewById<Button>(Resource.Id.button5);
+            _buttons[1] = View.FindViewById<Button>(Resource.Id.button5);
 
             InitializeButtons();
         }
@@ -57,18 +57,18 @@ namespace Cysalix.ViewGroupDecorators
         /// </summary>
         protected override void SelectButton()
         {
-            foreach (var button in _b)
+            foreach (var button in _buttons)
             {
                 button.SetTextColor(ColorUnselected);
             }
 
             if (Digit == 0)
             {
-                _b[0].SetTextColor(ColorSelected);
+                _buttons[0].SetTextColor(ColorSelected);
             }
             else if (Digit == 5)
             {
-                _b[1].SetTextColor(ColorSelected);
+                _buttons[1].SetTextColor(ColorSelected);
             }
         }
     }

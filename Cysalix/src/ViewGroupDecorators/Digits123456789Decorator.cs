@@ -17,15 +17,15 @@ namespace Cysalix.ViewGroupDecorators
                   9,
                   digitChangedHandler)
         {
-            _b[0] = View.FindViewById<Button>(Resource.Id.button1);
-            _b[1] = View.FindViewById<Button>(Resource.Id.button2);
-            _b[2] = View.FindViewById<Button>(Resource.Id.button3);
-            _b[3] = View.FindViewById<Button>(Resource.Id.button4);
-            _b[4] = View.FindViewById<Button>(Resource.Id.button5);
-            _b[5] = View.FindViewById<Button>(Resource.Id.button6);
-            _b[6] = View.FindViewById<Button>(Resource.Id.button7);
-            _b[7] = View.FindViewById<Button>(Resource.Id.button8);
-            _b[8] = View.FindViewById<Button>(Resource.Id.button9);
+            _buttons[0] = View.FindViewById<Button>(Resource.Id.button1);
+            _buttons[1] = View.FindViewById<Button>(Resource.Id.button2);
+            _buttons[2] = View.FindViewById<Button>(Resource.Id.button3);
+            _buttons[3] = View.FindViewById<Button>(Resource.Id.button4);
+            _buttons[4] = View.FindViewById<Button>(Resource.Id.button5);
+            _buttons[5] = View.FindViewById<Button>(Resource.Id.button6);
+            _buttons[6] = View.FindViewById<Button>(Resource.Id.button7);
+            _buttons[7] = View.FindViewById<Button>(Resource.Id.button8);
+            _buttons[8] = View.FindViewById<Button>(Resource.Id.button9);
 
             // Set before InitializeButtons because the default digit 0 has no button and would
             // give index -1 there.
@@ -65,9 +65,9 @@ namespace Cysalix.ViewGroupDecorators
         protected override void SelectButton()
         {
             // Shifted by one, e.g. digit 1 selects slot 0 and digit 9 selects slot 8.
-            var selected = _b[Digit - 1];
+            var selected = _buttons[Digit - 1];
 
-            foreach (var button in _b)
+            foreach (var button in _buttons)
             {
                 if (button != selected)
                 {

@@ -15,7 +15,7 @@ namespace Cysalix.ViewGroupDecorators
         where TViewDecorator : ViewGroupDecoratorBase<TViewDecorator, TViewGroup>
         where TViewGroup : ViewGroup
     {
-        protected readonly Button[] _b;
+        protected readonly Button[] _buttons;
         private int _digit;
 
         protected static readonly Color ColorUnselected = Color.LightGray;
@@ -28,7 +28,7 @@ namespace Cysalix.ViewGroupDecorators
         {
             // Slots stay null until the subclass assigns them, so InitializeButtons must run only
             // after all are set.
-            _b = new Button[buttonsCount];
+            _buttons = new Button[buttonsCount];
 
             DigitChanged += digitChangedHandler;
         }
@@ -56,16 +56,16 @@ namespace Cysalix.ViewGroupDecorators
         /// </summary>
         protected void InitializeButtons()
         {
-            foreach (var button in _b)
+            foreach (var button in _buttons)
             {
                 button.SetTextColor(ColorUnselected);
-                button.Click += b_Click;
+                button.Click += Button_Click;
             }
 
             SelectButton();
         }
 
-        private void b_Click(object sender, EventArgs e)
+        private void Button_Click(object sender, EventArgs e)
         {
             var button = sender as Button;
             // The button caption is parsed as the new digit, so each caption must be a plain

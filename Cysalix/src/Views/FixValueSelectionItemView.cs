@@ -23,7 +23,7 @@ namespace Cysalix.Views
             TextView textView = view.FindViewById<TextView>(Resource.Id.FixValueSelectionItemView_ValueTextView);
             // The value is passed as a double so the meter format string can format it as a
             // number.
-            textView.Text = Resources.GetString(Resource.String.meter, (double)fixValue.ValueInMeter);
+            textView.Text = Resources.GetString(Resource.String.meter, fixValue.ValueInMeter);
             AddView(view);
         }
     }
