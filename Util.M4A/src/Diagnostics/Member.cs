@@ -26,8 +26,8 @@ namespace Util.M4A.Diagnostics
                 var name = methodCallExpression.Method.Name;
                 return name;
             }
-            var constantCallExpression = member.Body as ConstantExpression;
-            if (constantCallExpression != null)
+            var constantExpression = member.Body as ConstantExpression;
+            if (constantExpression != null)
             {
                 return null;
             }

@@ -1,3 +1,5 @@
+using System;
+
 namespace Util.M4A.MathConverters
 {
     internal static class ValueConverter
@@ -5,8 +7,8 @@ namespace Util.M4A.MathConverters
         /// <summary>
         /// Multiplying by pi/180 gives, for example, 180 degrees becomes pi radians.
         /// </summary>
-        private const double PI_BY_180 = 3.14159265358979323846/180d;
-        private const double _180_BY_PI = 180d/3.14159265358979323846;
+        private const double PI_BY_180 = Math.PI/180d;
+        private const double _180_BY_PI = 180d/Math.PI;
 
         public static double DegToRad(double value)
         {

@@ -32,7 +32,7 @@ namespace Util.M4A.Geodetic.Algorithm
             // latitude, a longitude degree counts as half a latitude degree.
             var x = (lon2 - lon1) * Cos((lat1 + lat2) / 2);
             var y = (lat2 - lat1);
-            var z = Sqrt((x * x) + (y * y)) * 6.371e+06;
+            var z = Sqrt((x * x) + (y * y)) * GeodeticConstants.EarthRadius;
             return z;
         }
     }

@@ -35,7 +35,7 @@ namespace Util.M4A.Geodetic.Algorithm
             // Clamping to 1 keeps rounding error from pushing the Asin argument above its domain
             // for nearly antipodal points.
             var u = 2*Asin(Min(1, Sqrt(t)));
-            var value = 6.371e+06*u;
+            var value = GeodeticConstants.EarthRadius*u;
             return value;
         }
     }

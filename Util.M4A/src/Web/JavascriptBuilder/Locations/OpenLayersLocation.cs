@@ -34,7 +34,7 @@ namespace Util.M4A.Web.JavascriptBuilder.Locations
 
         public static string CreateCommaSeparatedList(IEnumerable<IGeodetic> geodetics) 
         {
-            var list = from g in geodetics select (string)(new OpenLayersLocation(g).Javascript);
+            var list = from g in geodetics select new OpenLayersLocation(g).Javascript;
             // An empty sequence yields an empty string, which gives an empty script array.
             string javascript = string.Join(",", list);
             return javascript;
